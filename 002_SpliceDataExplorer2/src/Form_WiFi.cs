@@ -11,5 +11,16 @@ namespace Splice_Data_Explorer2
         {
             InitializeComponent();
         }
+
+        private void button_OK_Click(object sender, EventArgs e)
+        {
+            strIP = textBox_IP.Text.Trim();
+            Close();
+        }
+
+        private void button_Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

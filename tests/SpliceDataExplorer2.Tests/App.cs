@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,10 +40,10 @@ namespace SpliceDataExplorer2.Tests
             while (DateTime.Now < end)
             {
                 Form form = Application.OpenForms["Form_Main"];
-                if (form != null && form.IsHandleCreated && form.Visible)
+                if (form != null && form.IsHandleCreated)
                 {
                     main = (Form_Main)form;
-                    Ui(() => Application.DoEvents());
+                    WaitFor(() => main.Visible && Field<Button[]>("menuBtn") != null);  // Form_Load has run
                     return;
                 }
                 Thread.Sleep(100);
@@ -74,6 +77,64 @@ namespace SpliceDataExplorer2.Tests
                 Assert.True(DateTime.Now < end, "timed out");
                 Thread.Sleep(100);
             }
+        }
+    
+        // The project's root folder (where the solution is).
+        public static string Root
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "SpliceDataExplorer2.sln")))
+                {
+                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+                }
+                return dir;
+            }
+        }
+
+        // Starts the splicer stand-in (stubs/Splicer) as model on address:2016, with a fresh copy of
+        // the model's sample memory file; returns once it accepts connections.
+        public static Process StartSplicer(string model, string address)
+        {
+            string stub = Path.Combine(Root, "stubs", "Splicer");
+            string memory = Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt");
+            File.Copy(Path.Combine(stub, model + ".txt"), memory, true);
+            ProcessStartInfo psi = new ProcessStartInfo("mono",
+                "\"" + Path.Combine(stub, "bin", "Debug", "net48", "Splicer.exe") + "\" " + model + " \"" + memory + "\" " + address + " 2016");
+            psi.UseShellExecute = false;
+            Process p = Process.Start(psi);
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (true)
+            {
+                try
+                {
+                    using (TcpClient c = new TcpClient(address, 2016))
+                    {
+                        return p;
+                    }
+                }
+                catch (SocketException)
+                {
+                    Assert.True(DateTime.Now < end, "the splicer stand-in did not start");
+                    Thread.Sleep(200);
+                }
+            }
+        }
+
+        // Connects the program to a splicer by Wi-Fi as a user does: the Wi-Fi item, the address typed into Form_WiFi, OK.
+        public static void ConnectWifi(string address)
+        {
+            ToolStripSplitButton wifi = Field<ToolStripSplitButton>("item_wifi");
+            Main.BeginInvoke(new Action(() => wifi.PerformButtonClick()));
+            Form_WiFi dialog = null;
+            WaitFor(() => (dialog = (Form_WiFi)Application.OpenForms["Form_WiFi"]) != null && dialog.Visible);
+            Ui(() =>
+            {
+                dialog.textBox_IP.Text = address;
+                dialog.button_OK.PerformClick();
+            });
+            WaitFor(() => Application.OpenForms["Form_WiFi"] == null, 30);
         }
     }
 }
