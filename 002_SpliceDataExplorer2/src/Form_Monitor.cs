@@ -68,24 +68,31 @@ namespace Splice_Data_Explorer2
             sfd.Dispose();
         }
 
-        //画面の大きさに合わせて配置します(縦横比はそのまま)
+        //画面の大きさに合わせて配置します(縦横比はそのまま、MDIの見える範囲に)
         public void DrawChange()
         {
             Button[] btns = { button_POWER, button_HEAT, button_ESC, button_UP, button_DOWN, button_ENTER, button_MENU,
                               button_START, button1_Left, button1_Right_Display, button_Full, button_Save };
+            int cw = ClientSize.Width;
+            int ch = ClientSize.Height;
+            if (Parent != null)
+            {
+                cw = Math.Min(cw, Parent.ClientSize.Width - Left);
+                ch = Math.Min(ch, Parent.ClientSize.Height - Top);
+            }
             int bw = 110;
-            int bh = Math.Min(40, (ClientSize.Height - 10) / btns.Length - 5);
-            int left = ClientSize.Width - bw - 10;
+            int bh = Math.Min(40, (ch - 10) / btns.Length - 5);
+            int left = cw - bw - 10;
             for (int i = 0; i < btns.Length; i++)
             {
                 btns[i].SetBounds(left, 10 + i * (bh + 5), bw, bh);
             }
             int w = left - 20;
-            int h = ClientSize.Height - 20;
+            int h = ch - 20;
             if (w < 1 || h < 1) return;
             float s = Math.Min((float)w / SCR_W, (float)h / SCR_H);
             pictureBox_Monitor.SetBounds(10 + (w - (int)(SCR_W * s)) / 2, 10 + (h - (int)(SCR_H * s)) / 2, (int)(SCR_W * s), (int)(SCR_H * s));
-            pictureBox_Monitor2.SetBounds(0, 0, ClientSize.Width, ClientSize.Height);
+            pictureBox_Monitor2.SetBounds(0, 0, cw, ch);
         }
 
         //全画面を終了します

@@ -31,6 +31,13 @@ namespace SpliceDataExplorer2.Tests
             App.WaitFor(() => Status() == "WI-FI" && Monitor.pictureBox_Monitor.BackgroundImage != null);
         }
 
+        // Kills the stand-in and waits till the program has seen it go (OFFLINE), for the next test.
+        private static void Stop(Process splicer)
+        {
+            splicer.Kill();
+            App.WaitFor(() => Status() == "OFFLINE");
+        }
+
         // Sum of the colours of the shown screen over rows y0..y1-1 and columns x0..x1-1.
         private static long Sum(int x0, int x1, int y0, int y1)
         {
@@ -78,7 +85,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                Stop(splicer);
             }
         }
 
@@ -87,8 +94,7 @@ namespace SpliceDataExplorer2.Tests
         {
             Process splicer = App.StartSplicer("S179", "127.0.1.2");
             Connect("127.0.1.2");
-            splicer.Kill();
-            App.WaitFor(() => Status() == "OFFLINE");
+            Stop(splicer);
             App.ConnectWifi("127.0.1.9");  // nothing listens there
             System.Threading.Thread.Sleep(1000);
             Assert.Equal("OFFLINE", App.Ui(() => Status()));
@@ -118,7 +124,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                Stop(splicer);
             }
         }
     }
