@@ -218,16 +218,19 @@ class Splicer
         }
         bmp.UnlockBits(d);
         bmp.Dispose();
-        if (header != null)
+        if (header == null)
         {
-            Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-            Thread.Sleep(10);
+            // the screen: the BMP header, then the rest
+            stream.Write(b, 0, 54);
+            stream.Write(b, 54, b.Length - 54);
+            return;
         }
-        // the program reads the size on its first read past 30 bytes and checks the end on a later read
-        for (int o = 0; o < b.Length; o += 16384)
-        {
-            stream.Write(b, o, Math.Min(16384, b.Length - o));
-            Thread.Sleep(o == 0 ? 20 : 2);
-        }
+        // a capture: "CD S <no> X <size> ", then the BMP; the program reads the size on its first read past
+        // 30 bytes and sees the end only on a later read, so the last bytes come a little later
+        Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
+        Thread.Sleep(30);
+        stream.Write(b, 0, b.Length - 4096);
+        Thread.Sleep(150);
+        stream.Write(b, b.Length - 4096, 4096);
     }
 }
