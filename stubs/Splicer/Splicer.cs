@@ -61,6 +61,7 @@ class Splicer
                     Console.WriteLine("CMD: " + cmd);
                     if (cmd == "RS")
                     {
+                        Thread.Sleep(1000);  // a splicer takes a moment to restart (the program marks its reconnect meanwhile)
                         Console.WriteLine("RS: connection closed");
                         client.Close();
                         return;
@@ -171,13 +172,16 @@ class Splicer
         Text(stream, "UP AP " + size);
         byte[] buf = new byte[8192];
         int got = 0;
+        MemoryStream all = new MemoryStream();
         while (got < size)
         {
             int n = stream.Read(buf, 0, Math.Min(buf.Length, size - got));
             if (n == 0) break;
             got += n;
+            all.Write(buf, 0, n);
         }
         Console.WriteLine("UP AP received " + got + " bytes");
+        Console.WriteLine("UP AP MD5 " + BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(all.ToArray())));
         Text(stream, "UP AP END");
     }
 

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using Splice_Data_Explorer2;
+using Xunit;
+
+namespace SpliceDataExplorer2.Tests
+{
+    public class UpdateTests
+    {
+        static Form_Update Form { get { return App.Field<Form_Update>("form_u"); } }
+
+        // Connected to the stand-in at address, on the update screen through menu button 8.
+        static void Show(string address)
+        {
+            App.ConnectWifi(address);
+            App.WaitFor(() => App.Field<string>("wifi_ipaddr") == address && App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "WI-FI");
+            App.Ui(() => App.Field<Button>("button1").PerformClick());
+            App.Ui(() => App.Field<Button>("button8").PerformClick());
+        }
+
+        // The stand-in as App.StartSplicer starts it, with its stdout read into output.
+        static Process StartSplicer(string model, string address, List<string> output)
+        {
+            string stub = Path.Combine(App.Root, "stubs", "Splicer");
+            string memory = Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt");
+            File.Copy(Path.Combine(stub, model + ".txt"), memory, true);
+            ProcessStartInfo psi = new ProcessStartInfo("mono",
+                "\"" + Path.Combine(stub, "bin", "Debug", "net48", "Splicer.exe") + "\" " + model + " \"" + memory + "\" " + address + " 2016");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            Process p = Process.Start(psi);
+            p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
+            p.BeginOutputReadLine();
+            App.WaitFor(() => { lock (output) return 0 < output.Count; });  // its first line comes once it listens
+            return p;
+        }
+
+        static string File_(string name, int size)
+        {
+            byte[] bytes = new byte[size];
+            new Random(size).NextBytes(bytes);
+            string file = Path.Combine(Path.GetTempPath(), name + ".talveren");
+            File.WriteAllBytes(file, bytes);
+            return file;
+        }
+
+        [Fact]
+        public void Screen_ShowsModelAndVersion_UpdateOnlyWithAFileChosen()
+        {
+            Process splicer = App.StartSplicer("S185", "127.0.5.1");
+            try
+            {
+                Form_Update f = Form;
+                App.Ui(() => f.button3.PerformClick());  // no file chosen
+                Show("127.0.5.1");
+                Assert.Equal("S185", App.Ui(() => f.label_Name.Text));
+                Assert.Equal("1.10", App.Ui(() => f.label_F_Ver.Text));
+                Assert.False(App.Ui(() => f.but_Update.Enabled));
+
+                string file = File_("S185_V1.20", 100);
+                App.Ui(() => f.com_file_set(file));
+                Assert.Equal(Path.GetDirectoryName(file), App.Ui(() => f.textBox2.Text));
+                Assert.Equal("S185_V1.20.talveren", App.Ui(() => f.textBox3.Text));
+                Assert.Equal("S185_V1.20", App.Ui(() => f.label_N_Ver.Text));
+                Assert.True(App.Ui(() => f.but_Update.Enabled));
+
+                App.Ui(() => f.button3.PerformClick());
+                Assert.Equal("", App.Ui(() => f.label_N_Ver.Text));
+                Assert.False(App.Ui(() => f.but_Update.Enabled));
+            }
+            finally
+            {
+                splicer.Kill();
+            }
+        }
+
+        [Fact]
+        public void Update_SendsTheFileInPacketsThenRestartsAndReconnects()
+        {
+            List<string> output = new List<string>();
+            Process splicer = StartSplicer("S179", "127.0.5.2", output);
+            try
+            {
+                Show("127.0.5.2");
+                Form_Update f = Form;
+                string file = File_("S179_V2.20", 8192 * 2 + 1000);
+                App.Ui(() => f.com_file_set(file));
+                App.Ui(() => f.but_Update.PerformClick());
+                App.WaitFor(() => { lock (output) return output.Contains("CMD: RS"); });
+                lock (output)
+                {
+                    Assert.Contains("CMD: UP AP " + (8192 * 2 + 1000), output);
+                    Assert.Contains("UP AP received " + (8192 * 2 + 1000) + " bytes", output);
+                    Assert.Contains("UP AP MD5 " + BitConverter.ToString(MD5.Create().ComputeHash(File.ReadAllBytes(file))), output);
+                }
+                Assert.Equal("OFFLINE", App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
+                Assert.Equal("", App.Ui(() => f.label_F_Ver.Text));
+
+                // timer1 reconnects on its 8th tick (5 s each): start from the 7th
+                typeof(Form_Main).GetField("wifi_rs_cnt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(App.Main, 7);
+                App.WaitFor(() => f.label_F_Ver.Text == "2.10", 15);  // connected, VG answered
+                Assert.Equal("WI-FI", App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
+            }
+            finally
+            {
+                splicer.Kill();
+            }
+        }
+    }
+}
