@@ -58,7 +58,7 @@ class Splicer
                 {
                     string cmd = part.Trim();
                     if (cmd.Length == 0) continue;
-                    Console.WriteLine("CMD: " + cmd);
+                    Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " CMD: " + cmd);
                     if (cmd == "RS")
                     {
                         Console.WriteLine("RS: connection closed");
@@ -85,6 +85,7 @@ class Splicer
         if (cmd == "CL A")
         {
             screens++;
+            Thread.Sleep(100);  // about the pace of a device's screen
             SendImage(stream, null, Draw(Color.FromArgb(0, 40, 90), model, lastKey, "SCREEN " + screens));
             return;
         }
@@ -225,12 +226,15 @@ class Splicer
             stream.Write(b, 54, b.Length - 54);
             return;
         }
-        // a capture: "CD S <no> X <size> ", then the BMP; the program reads the size on its first read past
-        // 30 bytes and sees the end only on a later read, so the last bytes come a little later
-        Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-        Thread.Sleep(30);
-        stream.Write(b, 0, b.Length - 4096);
-        Thread.Sleep(150);
+        // a capture: "CD S <no> X <size> " and the BMP, then its last bytes later: the program reads the size
+        // on its first read past 30 bytes and sees the end only on a later read (else it waits 2 s, and its
+        // next command may drop the connection); each of its reads is slow, so the header does not go alone
+        byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
+        byte[] first = new byte[h.Length + b.Length - 4096];
+        h.CopyTo(first, 0);
+        Array.Copy(b, 0, first, h.Length, b.Length - 4096);
+        Send(stream, first);
+        Thread.Sleep(300);
         stream.Write(b, b.Length - 4096, 4096);
     }
 }
