@@ -142,7 +142,8 @@ class Splicer
         stream.Write(b, 0, b.Length);
     }
 
-    // PC W ddd ALL_X NAME raw [NAME raw ...]: changes the values held for PC R ddd ALL_X, writes the file back.
+    // PC W ddd ALL_X NAME raw [NAME raw ...] (or all raw values in order): changes the values held for
+    // PC R ddd ALL_X and writes the file back.
     static bool Write(string[] w)
     {
         int i = Find("PC R " + w[2] + " " + w[3]);
@@ -159,6 +160,12 @@ class Splicer
                     found = true;
                 }
             }
+        }
+        if (!found && w.Length - 4 == (held.Length - 4) / 2)
+        {
+            // values only, in the order PC R gives them
+            for (int k = 4; k < w.Length; k++) held[4 + (k - 4) * 2 + 1] = w[k];
+            found = true;
         }
         if (!found) return false;
         lines[i + 1] = string.Join(" ", held);
