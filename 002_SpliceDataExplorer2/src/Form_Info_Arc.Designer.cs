@@ -64,7 +64,7 @@ namespace Splice_Data_Explorer2
             this.panel1.Controls.Add(this.button_Save);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(800, 215);
+            this.panel1.Size = new System.Drawing.Size(800, 175);
             // 
             // label_S
             // 
@@ -76,7 +76,7 @@ namespace Splice_Data_Explorer2
             // label_E
             // 
             this.label_E.AutoSize = true;
-            this.label_E.Location = new System.Drawing.Point(506, 6);
+            this.label_E.Location = new System.Drawing.Point(402, 6);
             this.label_E.Name = "label_E";
             this.label_E.Text = "After (X / Y)";
             // 
@@ -86,31 +86,31 @@ namespace Splice_Data_Explorer2
             this.pictureBox_XS.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox_XS.Location = new System.Drawing.Point(6, 24);
             this.pictureBox_XS.Name = "pictureBox_XS";
-            this.pictureBox_XS.Size = new System.Drawing.Size(240, 180);
+            this.pictureBox_XS.Size = new System.Drawing.Size(192, 144);
             // 
             // pictureBox_YS
             // 
             this.pictureBox_YS.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox_YS.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_YS.Location = new System.Drawing.Point(252, 24);
+            this.pictureBox_YS.Location = new System.Drawing.Point(202, 24);
             this.pictureBox_YS.Name = "pictureBox_YS";
-            this.pictureBox_YS.Size = new System.Drawing.Size(240, 180);
+            this.pictureBox_YS.Size = new System.Drawing.Size(192, 144);
             // 
             // pictureBox_XE
             // 
             this.pictureBox_XE.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox_XE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_XE.Location = new System.Drawing.Point(506, 24);
+            this.pictureBox_XE.Location = new System.Drawing.Point(402, 24);
             this.pictureBox_XE.Name = "pictureBox_XE";
-            this.pictureBox_XE.Size = new System.Drawing.Size(240, 180);
+            this.pictureBox_XE.Size = new System.Drawing.Size(192, 144);
             // 
             // pictureBox_YE
             // 
             this.pictureBox_YE.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox_YE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_YE.Location = new System.Drawing.Point(752, 24);
+            this.pictureBox_YE.Location = new System.Drawing.Point(598, 24);
             this.pictureBox_YE.Name = "pictureBox_YE";
-            this.pictureBox_YE.Size = new System.Drawing.Size(240, 180);
+            this.pictureBox_YE.Size = new System.Drawing.Size(192, 144);
             // 
             // button_Save
             // 

@@ -218,13 +218,21 @@ class Splicer
         }
         bmp.UnlockBits(d);
         bmp.Dispose();
+        int start = 0;
         if (header != null)
         {
-            Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-            Thread.Sleep(10);
+            // header and first part in one write, then a pause: the program's read that takes the size
+            // (its first past 30 bytes, slow: it decodes its whole buffer) must not also take the end
+            byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
+            byte[] hb = new byte[h.Length + 16384];
+            h.CopyTo(hb, 0);
+            Array.Copy(b, 0, hb, h.Length, 16384);
+            Send(stream, hb);
+            Thread.Sleep(50);
+            start = 16384;
         }
         // the program reads the size on its first read past 30 bytes and checks the end on a later read
-        for (int o = 0; o < b.Length; o += 16384)
+        for (int o = start; o < b.Length; o += 16384)
         {
             stream.Write(b, o, Math.Min(16384, b.Length - o));
             Thread.Sleep(o == 0 ? 20 : 2);
