@@ -72,15 +72,15 @@ namespace Splice_Data_Explorer2
             this.pictureBox_X.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox_X.Location = new System.Drawing.Point(10, 40);
             this.pictureBox_X.Name = "pictureBox_X";
-            this.pictureBox_X.Size = new System.Drawing.Size(320, 240);
+            this.pictureBox_X.Size = new System.Drawing.Size(256, 192);
             // 
             // pictureBox_Y
             // 
             this.pictureBox_Y.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox_Y.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_Y.Location = new System.Drawing.Point(340, 40);
+            this.pictureBox_Y.Location = new System.Drawing.Point(276, 40);
             this.pictureBox_Y.Name = "pictureBox_Y";
-            this.pictureBox_Y.Size = new System.Drawing.Size(320, 240);
+            this.pictureBox_Y.Size = new System.Drawing.Size(256, 192);
             // 
             // button_Save
             // 

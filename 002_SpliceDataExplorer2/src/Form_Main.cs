@@ -4794,14 +4794,15 @@ namespace Splice_Data_Explorer2
         public void FCreate_Arc_Image_get(int len_no)
         {
             Fcreate_dir_check(1);
-            int arc_len = int.Parse(form_a.dataGridView1[10, len_no].Value.ToString());
+            int sn = no_Model.Contains("S124") ? 8 : 10;
+            int arc_len = int.Parse(form_a.dataGridView1[sn, len_no].Value.ToString());
             if (arc_len != 0)
             {
                 string comd = string.Format("CD A {0:D3}", arc_len);
                 Com_Capture_get(comd + " X", WEB_D_X1);
                 Com_Capture_get(comd + " Y", WEB_D_Y1);
             }
-            arc_len = int.Parse(form_a.dataGridView1[11, len_no].Value.ToString());
+            arc_len = int.Parse(form_a.dataGridView1[sn + 1, len_no].Value.ToString());
             if (arc_len != 0)
             {
                 string comd = string.Format("CD A {0:D3}", arc_len);

@@ -157,6 +157,14 @@ namespace SpliceDataExplorer2.Tests
                 Select(form.dataGridView1, 2);
                 Shows(form.pictureBox_XS, ip, "CD A 0003 X");
                 Shows(form.pictureBox_YE, ip, "CD A 0004 Y");
+
+                // Remote Client: the Master's selection of row 2 (QQ A 2) fetches the same images
+                App.Ui(() => App.Main.FCreate_Arc_Image_get(2));
+                using (Bitmap x2 = new Bitmap(Path.Combine(Path.GetTempPath(), "web_dir", "X2.png")))
+                using (Bitmap want = Fetch(ip, "CD A 004 X"))
+                {
+                    Assert.Equal(Pixels(want), Pixels(x2));
+                }
             }
             finally
             {
