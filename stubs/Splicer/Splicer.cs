@@ -227,9 +227,13 @@ class Splicer
         }
         // a capture: "CD S <no> X <size> ", then the BMP; the program reads the size on its first read past
         // 30 bytes and sees the end only on a later read, so the last bytes come a little later
-        Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-        Thread.Sleep(30);
-        stream.Write(b, 0, b.Length - 4096);
+        // (header and bulk in one write: the read that takes the size then never waits on the program's slow
+        // decoding of the header alone, which under load outlasts the pause below)
+        byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
+        byte[] hb = new byte[h.Length + b.Length - 4096];
+        h.CopyTo(hb, 0);
+        Array.Copy(b, 0, hb, h.Length, b.Length - 4096);
+        Send(stream, hb);
         Thread.Sleep(150);
         stream.Write(b, b.Length - 4096, 4096);
     }
