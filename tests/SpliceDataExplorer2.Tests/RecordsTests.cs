@@ -31,8 +31,8 @@ namespace SpliceDataExplorer2.Tests
             return p;
         }
 
-        // The program has let go of its last stand-in: its listener thread (which, on losing the connection, may try
-        // once more and would then close a new connection) has ended.
+        // The program has let go of its last stand-in: its listener thread has ended (one still winding down after
+        // a kill would close the next connection).
         private static bool Settled()
         {
             Thread t = App.Field<Thread>("readThread");
