@@ -151,7 +151,7 @@ namespace SpliceDataExplorer2.Tests
                 Form_Info_Arc form = App.Field<Form_Info_Arc>("form_a");
                 string[] row = Row(form.dataGridView1, 2);
                 Assert.Equal(new[] { "2024/03/11 08:00:15", "0003", "22.5", "1012", "85", "0", "1002", "0.5", "0003", "0004", "ARC CHECK RETRY", "S124", "124003", "4", "0.1", "0.2", "No Error" }, row.Take(17));
-                Assert.Equal("No Error", row[14 + 3 * 3 + 2]);
+                Assert.Equal("ARC_OFFSET", row[14 + 3 * 2 + 2]);
                 Assert.False(App.Ui(() => form.dataGridView1.Columns[14 + 3 * 4].Visible));
                 Assert.True(Row(form.dataGridView1, 1).All(v => v == ""));
                 Select(form.dataGridView1, 2);
