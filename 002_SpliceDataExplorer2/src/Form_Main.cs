@@ -3052,7 +3052,7 @@ namespace Splice_Data_Explorer2
                     ComUsb_Command(buf);
                     if (com_data.IndexOf("SE NC") == 0)
                     {
-                        form_h.dataGridView1.Rows.Add("", "");
+                        form_f.dataGridView1.Rows.Add("", "");
                     }
                     else
                     {
@@ -3199,7 +3199,7 @@ namespace Splice_Data_Explorer2
                     ComUsb_Command(buf);
                     if (0 <= com_data.IndexOf("SE NC"))
                     {
-                        form_h.dataGridView1.Rows.Add("", "");
+                        form_f.dataGridView1.Rows.Add("", "");
                         continue;
                     }
                     if (com_data.IndexOf(buf) != 0) ret = 0;
