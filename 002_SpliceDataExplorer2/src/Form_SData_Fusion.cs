@@ -10,6 +10,7 @@ namespace Splice_Data_Explorer2
         private bool read_flg;    //一覧を読込済み
         private bool busy_flg;    //表示中はイベントを無視
         private int row_no = -1;  //表示中のプログラム
+        private int prot_no;      //FUSION_PROTECT の行 + 1
 
         public Form_SData_Fusion()
         {
@@ -23,12 +24,11 @@ namespace Splice_Data_Explorer2
             }
         }
 
-        //一覧を表示 (初回、再表示の指定、Remote では splicer から読む)
+        //一覧を表示 (初回、再表示の指定、Remote の Client/Master では splicer から読む)
         public void com_data_set(string s_data)
         {
             Form_Main fm = (Form_Main)MdiParent;
-            string model = "";
-            if (read_flg && !fm.com_Web_flag(ref model))
+            if (read_flg && fm.com_Web_sflag() == 0)
             {
                 com_CellEnter(row_no < 0 ? 0 : row_no);
                 return;
@@ -37,13 +37,14 @@ namespace Splice_Data_Explorer2
             row_no = -1;
             dataGridView1.Rows.Clear();
             dataGridView2.Rows.Clear();
+            prot_no = 0;
             if (pm_flg)
             {
                 fm.ComUsb_Pm();
             }
             else
             {
-                fm.ComUsb_Fusion(s_data);
+                prot_no = fm.ComUsb_Fusion(s_data);
             }
             dataGridView1.Columns[2].HeaderText = pm_flg ? "" : "Left";
             dataGridView1.Columns[3].HeaderText = pm_flg ? "Fiber" : "Right";
@@ -95,6 +96,12 @@ namespace Splice_Data_Explorer2
             {
                 dataGridView2[1, j].Value = dataGridView1[j + 4, row].Value;
             }
+            //プロテクト中はプロテクト以外を変更不可
+            bool lock_flg = prot_no > 0 && prot_no <= dataGridView2.RowCount && "" + dataGridView2[1, prot_no - 1].Value != "0";
+            for (int j = 0; j < dataGridView2.RowCount; j++)
+            {
+                dataGridView2[1, j].ReadOnly = lock_flg && j != prot_no - 1;
+            }
             busy_flg = false;
         }
 
@@ -141,6 +148,11 @@ namespace Splice_Data_Explorer2
             com_Cell_set(e.RowIndex);
         }
 
+        private void dataGridView2_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            Form_SData_Fusion.com_Limit_Format(dataGridView2, e);
+        }
+
         //値を変えたら PC W で書込み、読み直して表示
         private void dataGridView2_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -159,6 +171,16 @@ namespace Splice_Data_Explorer2
                 }
                 com_CellEnter(row);
             }));
+        }
+
+        //上下限 (col4, col5) は小数桁で表示
+        internal static void com_Limit_Format(DataGridView dgv, DataGridViewCellFormattingEventArgs e)
+        {
+            double v;
+            if (e.RowIndex < 0 || (e.ColumnIndex != 4 && e.ColumnIndex != 5)) return;
+            if (!double.TryParse("" + e.Value, out v)) return;
+            e.Value = (v / Math.Pow(10, int.Parse("0" + dgv[3, e.RowIndex].Value))).ToString();
+            e.FormattingApplied = true;
         }
 
         //PC W ddd ALL_X NAME raw (raw = 値 x 10^小数桁), 数値でなければ null

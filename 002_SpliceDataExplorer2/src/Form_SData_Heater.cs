@@ -8,6 +8,7 @@ namespace Splice_Data_Explorer2
         private bool read_flg;    //一覧を読込済み
         private bool busy_flg;    //表示中はイベントを無視
         private int row_no = -1;  //表示中のプログラム
+        private int prot_no;      //HEAT_PROTECT の行 + 1
 
         public Form_SData_Heater()
         {
@@ -21,12 +22,11 @@ namespace Splice_Data_Explorer2
             }
         }
 
-        //一覧を表示 (初回、再表示の指定、Remote では splicer から読む)
+        //一覧を表示 (初回、再表示の指定、Remote の Client/Master では splicer から読む)
         public void com_data_set()
         {
             Form_Main fm = (Form_Main)MdiParent;
-            string model = "";
-            if (read_flg && !fm.com_Web_flag(ref model))
+            if (read_flg && fm.com_Web_sflag() == 0)
             {
                 com_CellEnter(row_no < 0 ? 0 : row_no);
                 return;
@@ -35,7 +35,7 @@ namespace Splice_Data_Explorer2
             row_no = -1;
             dataGridView1.Rows.Clear();
             dataGridView2.Rows.Clear();
-            fm.ComUsb_Heater();
+            prot_no = fm.ComUsb_Heater();
             for (int i = 3; i < dataGridView1.ColumnCount; i++)
             {
                 dataGridView1.Columns[i].Visible = i - 3 < dataGridView2.RowCount;
@@ -70,6 +70,12 @@ namespace Splice_Data_Explorer2
             {
                 dataGridView2[1, j].Value = dataGridView1[j + 3, row].Value;
             }
+            //プロテクト中はプロテクト以外を変更不可
+            bool lock_flg = prot_no > 0 && prot_no <= dataGridView2.RowCount && "" + dataGridView2[1, prot_no - 1].Value != "0";
+            for (int j = 0; j < dataGridView2.RowCount; j++)
+            {
+                dataGridView2[1, j].ReadOnly = lock_flg && j != prot_no - 1;
+            }
             busy_flg = false;
         }
 
@@ -90,6 +96,11 @@ namespace Splice_Data_Explorer2
         {
             if (busy_flg || e.RowIndex == row_no) return;
             com_Cell_set(e.RowIndex);
+        }
+
+        private void dataGridView2_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            Form_SData_Fusion.com_Limit_Format(dataGridView2, e);
         }
 
         //値を変えたら PC W で書込み、読み直して表示

@@ -21,6 +21,11 @@ namespace Splice_Data_Explorer2
             busy_flg = false;
         }
 
+        private void dataGridView2_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            Form_SData_Fusion.com_Limit_Format(dataGridView2, e);
+        }
+
         //値を変えたら PC W で書込み、読み直して表示
         private void dataGridView2_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
