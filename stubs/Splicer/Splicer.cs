@@ -58,7 +58,7 @@ class Splicer
                 {
                     string cmd = part.Trim();
                     if (cmd.Length == 0) continue;
-                    Console.WriteLine("CMD: " + cmd);
+                    Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " CMD: " + cmd);
                     if (cmd == "RS")
                     {
                         Console.WriteLine("RS: connection closed");
@@ -85,6 +85,7 @@ class Splicer
         if (cmd == "CL A")
         {
             screens++;
+            Thread.Sleep(100);  // about the pace of a device's screen
             SendImage(stream, null, Draw(Color.FromArgb(0, 40, 90), model, lastKey, "SCREEN " + screens));
             return;
         }
@@ -141,7 +142,8 @@ class Splicer
         stream.Write(b, 0, b.Length);
     }
 
-    // PC W ddd ALL_X NAME raw [NAME raw ...]: changes the values held for PC R ddd ALL_X, writes the file back.
+    // PC W ddd ALL_X NAME raw [NAME raw ...] (or all raw values in order): changes the values held for
+    // PC R ddd ALL_X and writes the file back.
     static bool Write(string[] w)
     {
         int i = Find("PC R " + w[2] + " " + w[3]);
@@ -158,6 +160,12 @@ class Splicer
                     found = true;
                 }
             }
+        }
+        if (!found && w.Length - 4 == (held.Length - 4) / 2)
+        {
+            // values only, in the order PC R gives them
+            for (int k = 4; k < w.Length; k++) held[4 + (k - 4) * 2 + 1] = w[k];
+            found = true;
         }
         if (!found) return false;
         lines[i + 1] = string.Join(" ", held);
@@ -218,16 +226,22 @@ class Splicer
         }
         bmp.UnlockBits(d);
         bmp.Dispose();
-        if (header != null)
+        if (header == null)
         {
-            Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-            Thread.Sleep(10);
+            // the screen: the BMP header, then the rest
+            stream.Write(b, 0, 54);
+            stream.Write(b, 54, b.Length - 54);
+            return;
         }
-        // the program reads the size on its first read past 30 bytes and checks the end on a later read
-        for (int o = 0; o < b.Length; o += 16384)
-        {
-            stream.Write(b, o, Math.Min(16384, b.Length - o));
-            Thread.Sleep(o == 0 ? 20 : 2);
-        }
+        // a capture: "CD S <no> X <size> " and the BMP, then its last bytes later: the program reads the size
+        // on its first read past 30 bytes and sees the end only on a later read (else it waits 2 s, and its
+        // next command may drop the connection); each of its reads is slow, so the header does not go alone
+        byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
+        byte[] first = new byte[h.Length + b.Length - 4096];
+        h.CopyTo(first, 0);
+        Array.Copy(b, 0, first, h.Length, b.Length - 4096);
+        Send(stream, first);
+        Thread.Sleep(300);
+        stream.Write(b, b.Length - 4096, 4096);
     }
 }
