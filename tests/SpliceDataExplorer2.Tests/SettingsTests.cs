@@ -169,7 +169,7 @@ namespace SpliceDataExplorer2.Tests
                 int len = Row(h.dataGridView2, "SLEEVE_LENGTH");
                 App.Ui(() => { h.dataGridView2[1, len].Value = "45.5"; });
                 App.WaitFor(() => Memory("S179", "127.0.2.5").Contains("PC R 001 ALL_HEATER HEAT_TIME 40 HEAT_TEMP 190 FINISH_TEMP 100 SLEEVE_LENGTH 455 "));
-                App.WaitFor(() => "45.5" == "" + h.dataGridView2[1, len].Value);
+                App.WaitFor(() => "45.5" == "" + h.dataGridView1[len + 3, 0].Value && "45.5" == "" + h.dataGridView2[1, len].Value);
 
                 Form_SData_System s = App.Field<Form_SData_System>("form_t");
                 App.Ui(() => { SystemKey(); App.Field<Button>("button8").PerformClick(); });
