@@ -91,10 +91,10 @@ namespace SpliceDataExplorer2.Tests
                 string file = File_("S179_V2.20", 8192 * 2 + 1000);
                 App.Ui(() => f.com_file_set(file));
                 App.Ui(() => f.but_Update.PerformClick());
-                App.WaitFor(() => { lock (output) return output.Contains("CMD: RS"); });
+                App.WaitFor(() => { lock (output) return output.Exists(l => l.EndsWith("CMD: RS")); });
                 lock (output)
                 {
-                    Assert.Contains("CMD: UP AP " + (8192 * 2 + 1000), output);
+                    Assert.Contains(output, l => l.EndsWith("CMD: UP AP " + (8192 * 2 + 1000)));
                     Assert.Contains("UP AP received " + (8192 * 2 + 1000) + " bytes", output);
                     Assert.Contains("UP AP MD5 " + BitConverter.ToString(MD5.Create().ComputeHash(File.ReadAllBytes(file))), output);
                 }
