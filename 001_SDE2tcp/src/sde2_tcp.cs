@@ -18,7 +18,7 @@ namespace SDE2_tcp
         public byte[] Buffer = new byte[1024];
         public const int BufferSize = 1024;           // バッファサイズ
 
-        string NET_GET_FILE_DIR = "http://remote-host.example/remote/";
+        string NET_GET_FILE_DIR = System.Configuration.ConfigurationManager.AppSettings["NET_GET_FILE_DIR"] ?? "http://remote-host.example/remote/";
 
         string WebDir = "/OPRATE/";
         string WebCDir = "/OPRATE/";

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Splice_Data_Explorer2
@@ -8,6 +9,37 @@ namespace Splice_Data_Explorer2
         public Dialog_Chat()
         {
             InitializeComponent();
+        }
+
+        //自分の発言は右寄せ・青 (相手の発言は Form_Main.SetText1 が左寄せ・黒で追加)
+        private void button_Send_Click(object sender, EventArgs e)
+        {
+            string msg = textBox_Msg.Text.Trim();
+            if (msg == "") return;
+            ((Form_Main)Owner).com_chat_send(msg);
+            richTextBox_Msg.SelectionStart = richTextBox_Msg.TextLength;
+            richTextBox_Msg.SelectionAlignment = HorizontalAlignment.Right;
+            richTextBox_Msg.SelectionColor = Color.Blue;
+            richTextBox_Msg.SelectedText = msg + "\r\n";
+            richTextBox_Msg.ScrollToCaret();
+            textBox_Msg.Text = "";
+            textBox_Msg.Focus();
+        }
+
+        private void button_End_Click(object sender, EventArgs e)
+        {
+            ((Form_Main)Owner).com_chat_flag(false);
+            Hide();
+        }
+
+        private void Dialog_Chat_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            //閉じても破棄せず、終了と同じ
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                button_End.PerformClick();
+            }
         }
     }
 }

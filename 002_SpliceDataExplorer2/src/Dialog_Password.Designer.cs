@@ -28,17 +28,79 @@ namespace Splice_Data_Explorer2
         /// </summary>
         private void InitializeComponent()
         {
+            this.label1 = new System.Windows.Forms.Label();
+            this.textBox_Id = new System.Windows.Forms.TextBox();
+            this.label_Msg = new System.Windows.Forms.Label();
+            this.button_OK = new System.Windows.Forms.Button();
+            this.button_Cancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
+            this.label1.Text = "Session ID";
+            // 
+            // textBox_Id
+            // 
+            this.textBox_Id.Location = new System.Drawing.Point(90, 12);
+            this.textBox_Id.Name = "textBox_Id";
+            this.textBox_Id.Size = new System.Drawing.Size(180, 19);
+            this.textBox_Id.TabIndex = 0;
+            // 
+            // label_Msg
+            // 
+            this.label_Msg.ForeColor = System.Drawing.Color.Red;
+            this.label_Msg.Location = new System.Drawing.Point(12, 40);
+            this.label_Msg.Name = "label_Msg";
+            this.label_Msg.Size = new System.Drawing.Size(258, 15);
+            // 
+            // button_OK
+            // 
+            this.button_OK.Location = new System.Drawing.Point(114, 62);
+            this.button_OK.Name = "button_OK";
+            this.button_OK.Size = new System.Drawing.Size(75, 23);
+            this.button_OK.TabIndex = 1;
+            this.button_OK.Text = "OK";
+            this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
+            // 
+            // button_Cancel
+            // 
+            this.button_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button_Cancel.Location = new System.Drawing.Point(195, 62);
+            this.button_Cancel.Name = "button_Cancel";
+            this.button_Cancel.Size = new System.Drawing.Size(75, 23);
+            this.button_Cancel.TabIndex = 2;
+            this.button_Cancel.Text = "Cancel";
             // 
             // Dialog_Password
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.AcceptButton = this.button_OK;
+            this.CancelButton = this.button_Cancel;
+            this.ClientSize = new System.Drawing.Size(284, 96);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.textBox_Id);
+            this.Controls.Add(this.label_Msg);
+            this.Controls.Add(this.button_OK);
+            this.Controls.Add(this.button_Cancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
             this.Name = "Dialog_Password";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Remote";
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
 
+        private System.Windows.Forms.Label label1;
+        public System.Windows.Forms.TextBox textBox_Id;
+        public System.Windows.Forms.Label label_Msg;
+        public System.Windows.Forms.Button button_OK;
+        private System.Windows.Forms.Button button_Cancel;
     }
 }
