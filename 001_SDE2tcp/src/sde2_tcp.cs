@@ -755,6 +755,7 @@ namespace SDE2_tcp
                     stream.Flush();
                     stream.Close();
                 }
+                req.GetResponse().Close();    // wait until the server has stored it
                 req.Abort();
             }
             catch (Exception)

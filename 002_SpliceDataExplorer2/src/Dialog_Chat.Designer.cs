@@ -82,8 +82,8 @@ namespace Splice_Data_Explorer2
             this.Name = "Dialog_Chat";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Location = new System.Drawing.Point(700, 60);
             this.Text = "Chat";
+            this.VisibleChanged += new System.EventHandler(this.Dialog_Chat_VisibleChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Dialog_Chat_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -18,12 +18,21 @@ namespace Splice_Data_Explorer2
             if (msg == "") return;
             ((Form_Main)Owner).com_chat_send(msg);
             richTextBox_Msg.SelectionStart = richTextBox_Msg.TextLength;
-            richTextBox_Msg.SelectionAlignment = HorizontalAlignment.Right;
             richTextBox_Msg.SelectionColor = Color.Blue;
+            richTextBox_Msg.SelectionAlignment = HorizontalAlignment.Right;
             richTextBox_Msg.SelectedText = msg + "\r\n";
             richTextBox_Msg.ScrollToCaret();
             textBox_Msg.Text = "";
             textBox_Msg.Focus();
+        }
+
+        private void Dialog_Chat_VisibleChanged(object sender, EventArgs e)
+        {
+            //親画面の右上に表示
+            if (Visible && Owner != null)
+            {
+                Location = new Point(Owner.Right - Width - 20, Owner.Top + 80);
+            }
         }
 
         private void button_End_Click(object sender, EventArgs e)

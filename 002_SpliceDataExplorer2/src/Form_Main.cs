@@ -519,8 +519,8 @@ namespace Splice_Data_Explorer2
                 bool success = ret.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(5));
                 if (success)
                 {
-                    flg = true;
                     tcpClient.EndConnect(ret);
+                    flg = true;
                 }
             }
             catch
@@ -5207,7 +5207,7 @@ namespace Splice_Data_Explorer2
                         }
                         else if (chat_flg && data[0].Contains("UU"))
                         {
-                            dia_chat.richTextBox_Msg.Invoke(new SetLavelDelegate(SetText1), new object[] { data[1].ToString() });
+                            dia_chat.richTextBox_Msg.Invoke(new SetLavelDelegate(SetText1), new object[] { rcvMsg.Replace("\r\n", "").Remove(0, 3) });
                         }
                     }
                     catch (Exception err)
