@@ -11,7 +11,7 @@ using Xunit;
 namespace SpliceDataExplorer2.Tests
 {
     // Remote mode against the WebDAV stand-in (stubs/webdav): the test process holds the Master (App.Main),
-    // the Client is a second copy of the program (own TMPDIR, own Xvfb) driven with xdotool.
+    // the Client is a second copy of the program (own TMPDIR, own Xvfb display) driven with xdotool.
     public class RemoteTests
     {
         private const string Title = "Splice Data Explorer2";
@@ -84,7 +84,7 @@ namespace SpliceDataExplorer2.Tests
             {
                 if (App.Field<int>("web_s_flg") != 0) App.Ui(() => App.Field<ToolStripSplitButton>("item_remote").PerformButtonClick());
                 if (client != null) client.Kill();
-                splicer.Kill();
+                if (!splicer.HasExited) splicer.Kill();
             }
         }
 
@@ -191,7 +191,7 @@ namespace SpliceDataExplorer2.Tests
         private class Copy
         {
             private Process xvfb;
-            private int pid;
+            private Process mono;
             private string display;
             private string log;
             private Point origin;
@@ -202,19 +202,18 @@ namespace SpliceDataExplorer2.Tests
                 string dir = Path.Combine(Path.GetTempPath(), "sde2_client_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 c.log = Path.Combine(dir, "client.log");
-                string info = Path.Combine(dir, "display");
+                ProcessStartInfo psi = new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1280x1024x24");
+                psi.UseShellExecute = false;
+                psi.RedirectStandardOutput = true;
+                c.xvfb = Process.Start(psi);
+                c.display = ":" + c.xvfb.StandardOutput.ReadLine().Trim();
                 string exe = Path.Combine(App.Root, "002_SpliceDataExplorer2", "bin", "Debug", "net48", Title + ".exe");
-                ProcessStartInfo psi = new ProcessStartInfo("xvfb-run", "-a -s \"-screen 0 1280x1024x24\" sh -c 'echo $DISPLAY $$ > \"" + info
-                    + "\"; exec mono \"" + exe + "\" > \"" + c.log + "\" 2>&1'");
+                psi = new ProcessStartInfo("sh", "-c 'exec mono \"" + exe + "\" > \"" + c.log + "\" 2>&1'");
                 psi.UseShellExecute = false;
                 psi.EnvironmentVariables["TMPDIR"] = dir;
-                c.xvfb = Process.Start(psi);
-                Wait(() => File.Exists(info) && File.ReadAllText(info).Trim().Split(' ').Length == 2, "the second copy did not start");
-                string[] s = File.ReadAllText(info).Trim().Split(' ');
-                c.display = s[0];
-                c.pid = int.Parse(s[1]);
-                Rectangle r = c.Geometry("^" + Title);
-                c.origin = r.Location;
+                psi.EnvironmentVariables["DISPLAY"] = c.display;
+                c.mono = Process.Start(psi);
+                c.origin = c.Geometry("^" + Title).Location;
                 Thread.Sleep(1000);
                 return c;
             }
@@ -258,8 +257,10 @@ namespace SpliceDataExplorer2.Tests
 
             public void Kill()
             {
-                try { Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }
-                xvfb.WaitForExit(10000);
+                foreach (Process p in new[] { mono, xvfb })
+                {
+                    if (p != null && !p.HasExited) p.Kill();
+                }
             }
 
             private static void Wait(Func<bool> cond, string what)
