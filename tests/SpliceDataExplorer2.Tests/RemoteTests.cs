@@ -42,7 +42,7 @@ namespace SpliceDataExplorer2.Tests
                 App.WaitFor(() => App.Main.Text.Contains("<Master>  [" + id + "]"), 30);
                 Assert.Equal("S179", App.Field<string>("no_Model"));    // the Client's VG, through UP/Version
                 Assert.Equal("2.10", App.Field<string>("no_Version"));
-                App.WaitFor(() => screen.BackgroundImage != null, 30);  // the Client's splicer screen (CL AX)
+                App.WaitFor(() => !App.Field<bool>("disp_flg_m") && screen.BackgroundImage != null, 30);  // the Client's screen (CL AX)
                 Assert.Equal(320, App.Ui(() => screen.BackgroundImage.Width));
 
                 // a data screen: Arc check, its records read on the Client's splicer
@@ -119,7 +119,6 @@ namespace SpliceDataExplorer2.Tests
             Point q = App.Ui(() => App.Main.PointToScreen(StatusItem("toolStripStatusLabel1")));
             Xdotool(null, "mousemove " + q.X + " " + q.Y + " click 1 sleep 0.3 mousemove " + p.X + " " + p.Y
                 + " keydown shift sleep 0.3 click 1 sleep 0.3 keyup shift");
-            File.AppendAllText("/tmp/rtest/dbg.txt", p + " " + App.Ui(() => App.Main.Location.ToString()) + " " + Environment.GetEnvironmentVariable("DISPLAY") + "\n"); Thread.Sleep(1000); Run("import", "-window root /tmp/rtest/dbg.png", null);
             Dialog_Password dlg = null;
             App.WaitFor(() => (dlg = (Dialog_Password)Application.OpenForms["Dialog_Password"]) != null && dlg.Visible);
             return dlg;
@@ -187,7 +186,7 @@ namespace SpliceDataExplorer2.Tests
             }
         }
 
-        // The second copy: mono "Splice Data Explorer2.exe" with its own TMPDIR, on its own Xvfb (xvfb-run -a).
+        // The second copy: mono "Splice Data Explorer2.exe" with its own TMPDIR, on its own Xvfb (Xvfb -displayfd).
         private class Copy
         {
             private Process xvfb;
