@@ -1,29 +1,280 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Splice_Data_Explorer2
 {
+    //S185、S124のスプライスデータ
     public partial class Form_Info_Splice2 : Form
     {
+        //表の列（ComUsb_Spliceが入れる順）、CSVの見出し（splice_data_set、Splice_Name_S124と同じ）
+        private const string Column_Name = "No.,Date,Temperature[deg.C],Pressure[hPa],Gap[um],Arc Count,Estimated Loss[dB],Left Cleave Angle[deg],Right Cleave Angle[deg],Relative Angle[deg],Arc Power,Arc Comp.,Estimated Extinction Ratio[dB],Relative Theta Angle[deg],Before Core Offset[um],After Core Offset[um],Before Clad Offset[um],After Clad Offset[um],Align Type,Splice Result,Firmware Version,Before Images,After Images,Program Name,Left Fiber,Right Fiber,Left Fiber Type,Right Fiber Type,Model,Serial,RMS";
+        private const string Csv_Name = "No.,Before Images,After Images,Arc Count,Date,Temperature[deg.C],Pressure[hPa],Program Name,Left Fiber,Right Fiber,Left Fiber Type,Right Fiber Type,Firmware Version,Arc Power,Arc Comp.,Estimated Loss[dB],Estimated Extinction Ratio[dB],Relative Theta Angle[deg],Gap[um],Left Cleave Angle[deg],Right Cleave Angle[deg],Relative Angle[deg],Align Type,Before Core Offset[um],After Core Offset[um],Before Clad Offset[um],After Clad Offset[um],Splice Result,Model,Serial,RMS\r\n";
+        //S124：15列＋心線ごとに6列（12心まで）
+        private const string Column_Name_S124 = "No.,Date,Temperature[deg.C],Pressure[hPa],Arc Count,Arc Power,Arc Comp.,Before Images,After Images,Program Name,Left Fiber,Right Fiber,Model,Serial,";
+        private const string Fiber_Name_S124 = "Estimated Loss[dB],Left Angle[deg],Right Angle[deg],Axis Offset[um],Gap[um],Splice Result";
+        private const int Fiber_Max = 12;
+
+        private Form_Main main;
+        private int splice_cnt;
+        private int web_flg;
+        private int in_flag = 1;
+        private int header_no = 1;
+        private bool page_flg;
+        private byte[] s_data1 = new byte[820000];
+        private byte[] s_data2 = new byte[820000];
+        private byte[] s_data3 = new byte[820000];
+        private byte[] s_data4 = new byte[820000];
+        private bool s124_flg;
+        private int img_col = 21;
+
         public Form_Info_Splice2()
         {
             InitializeComponent();
         }
 
+        //機種の列を作る
+        private void com_column_set(bool s124)
+        {
+            if (s124 == s124_flg && 0 < dataGridView1.ColumnCount) return;
+            s124_flg = s124;
+            img_col = s124 ? 7 : 21;
+            string names = Column_Name;
+            if (s124)
+            {
+                names = Column_Name_S124;
+                for (int i = 1; i <= Fiber_Max; i++)
+                {
+                    names += "," + Fiber_Name_S124.Replace(",", " " + i + ",") + " " + i;
+                }
+            }
+            dataGridView1.Columns.Clear();
+            string[] name = names.Split(',');
+            for (int i = 0; i < name.Length; i++)
+            {
+                dataGridView1.Columns.Add("Column" + i, name[i]);
+                dataGridView1.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            //S124の心線数
+            dataGridView1.Columns[14].Visible = !s124;
+        }
+
+        private void Form_Info_Splice2_Load(object sender, EventArgs e)
+        {
+            main = (Form_Main)MdiParent;
+        }
+
         public void com_data_set()
         {
+            string serial = "";
+            string model = "";
+            main.com_Web_flag(ref model);
+            com_column_set(!model.Contains("S185"));
+            splice_cnt = 0;
+            in_flag = 0;
+            dataGridView1.Rows.Clear();
+            dataGridView3.Rows.Clear();
+            pictureBox_XS.BackgroundImage = null;
+            pictureBox_YS.BackgroundImage = null;
+            pictureBox_XE.BackgroundImage = null;
+            pictureBox_YE.BackgroundImage = null;
+            main.ComUsb_Splice(ref splice_cnt, ref serial, ref web_flg);
+            //自前のスプライサはファイルから
+            if (web_flg == 0 && 0 < splice_cnt)
+            {
+                foreach (string line in File.ReadAllLines(Path.Combine(Path.GetTempPath(), "splice_d.csv")))
+                {
+                    dataGridView1.Rows.Add((line == "SE") ? new string(',', dataGridView1.ColumnCount - 1).Split(',') : line.Split(','));
+                }
+            }
+            for (int i = 0; i < dataGridView1.RowCount; i++)
+            {
+                dataGridView3.Rows.Add(0, "");
+            }
+            com_HeaderCell_No(main.Web_Splice_start_No());
+            button_up.Visible = (web_flg != 0);
+            button_down.Visible = (web_flg != 0);
+            in_flag = 1;
+            if (dataGridView1.RowCount == 0) return;
+            com_CellEnter(0);
+            //Client: 一覧と1件目の画像をMasterへ（ページ送りはWeb_Splice_Clientが送る）
+            if (web_flg == 1 && !page_flg)
+            {
+                main.Web_End_set(0, "S", true);
+            }
         }
 
         public void com_HeaderCell_No(int no)
         {
+            header_no = no;
+            //Web_C_waitConnから：この後のcom_data_setで付ける
+            if (InvokeRequired) return;
+            for (int i = 0; i < dataGridView1.RowCount; i++)
+            {
+                dataGridView1.Rows[i].HeaderCell.Value = (header_no + i).ToString();
+            }
         }
 
         public void com_inflag(int flag)
         {
+            in_flag = flag;
         }
 
         public void com_CellEnter(int row_no)
         {
+            if (row_no < 0 || dataGridView1.RowCount <= row_no) return;
+            if (main.com_Web_sflag() == 2)
+            {
+                main.Web_Line_set("S", row_no);
+            }
+            else
+            {
+                pictureBox_XS.BackgroundImage = null;
+                pictureBox_YS.BackgroundImage = null;
+                pictureBox_XE.BackgroundImage = null;
+                pictureBox_YE.BackgroundImage = null;
+            }
+            main.ComUsb_Splice_Capture_2(row_no, Convert.ToString(dataGridView1[img_col, row_no].Value), Convert.ToString(dataGridView1[img_col + 1, row_no].Value),
+                s_data1, s_data2, s_data3, s_data4);
+        }
+
+        private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (in_flag == 0) return;
+            com_CellEnter(e.RowIndex);
+        }
+
+        private void button_up_Click(object sender, EventArgs e)
+        {
+            page_flg = true;
+            com_HeaderCell_No(main.Web_Splice_up());
+            page_flg = false;
+        }
+
+        private void button_down_Click(object sender, EventArgs e)
+        {
+            page_flg = true;
+            com_HeaderCell_No(main.Web_Splice_down());
+            page_flg = false;
+        }
+
+        //CSV保存
+        private void button_csv_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.FileName = "splice.csv";
+            sfd.Filter = "CSV (*.csv)|*.csv|All files (*.*)|*.*";
+            sfd.FilterIndex = main.com_get_FilterIndex();
+            if (sfd.ShowDialog(this) != DialogResult.OK) return;
+            main.com_set_FilterIndex(sfd.FilterIndex);
+            com_csv_save(sfd.FileName);
+        }
+
+        private void com_csv_save(string sf_name)
+        {
+            string sno = dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+            string eno = dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+            if (main.com_Web_sflag() == 2)
+            {
+                //Client側のsplice_data_setが作る
+                Dialog_Progress Pro_Dlg = new Dialog_Progress(Properties.Resources.String12, new DoWorkEventHandler(Web_DoWork),
+                    new object[] { "s " + sno.Replace("/", "_") + " " + eno.Replace("/", "_"), sf_name, Path.GetTempPath(), false });
+                Pro_Dlg.ShowDialog(this);
+                Pro_Dlg.Dispose();
+                return;
+            }
+            File.WriteAllText(sf_name, s124_flg ? "" : Csv_Name, Encoding.GetEncoding("Shift_JIS"));
+            main.ComUsb_Splice_cnt(splice_cnt, sno, eno, sf_name);
+        }
+
+        //画像保存（dataGridView3で選んだデータ）
+        private void button_img_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            if (fbd.ShowDialog(this) != DialogResult.OK) return;
+            com_img_save(fbd.SelectedPath);
+        }
+
+        private void com_img_save(string f_dir)
+        {
+            List<string> lines = new List<string>();
+            for (int i = 0; i < dataGridView3.RowCount; i++)
+            {
+                if (Convert.ToInt32(dataGridView3[0, i].Value) == 0) continue;
+                for (int j = 0; j < 2; j++)
+                {
+                    string no = Convert.ToString(dataGridView1[img_col + j, i].Value);
+                    if (no == "" || int.Parse(no) == 0) continue;
+                    string comd = string.Format("CD S {0:D4}", int.Parse(no));
+                    string name = dataGridView1[0, i].Value + ((j == 0) ? "_S" : "_E");
+                    lines.Add(comd + " X," + name + "X.png");
+                    lines.Add(comd + " Y," + name + "Y.png");
+                }
+            }
+            if (lines.Count == 0) return;
+            Dialog_Progress Pro_Dlg;
+            if (main.com_Web_sflag() == 2)
+            {
+                File.WriteAllLines(Path.Combine(Path.GetTempPath(), "cap_Splice.csv"), lines);
+                Pro_Dlg = new Dialog_Progress(button_img.Text, new DoWorkEventHandler(Web_DoWork), new object[] { "S", "cap_Splice.csv", f_dir, true });
+            }
+            else
+            {
+                Pro_Dlg = new Dialog_Progress(button_img.Text, new DoWorkEventHandler(Image_DoWork), new object[] { lines, f_dir });
+            }
+            Pro_Dlg.ShowDialog(this);
+            Pro_Dlg.Dispose();
+        }
+
+        private void Image_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker bw = (BackgroundWorker)sender;
+            object[] arg = (object[])e.Argument;
+            List<string> lines = (List<string>)arg[0];
+            for (int i = 0; i < lines.Count; i++)
+            {
+                if (bw.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                string[] cnk = lines[i].Split(',');
+                main.Com_Capture_get(cnk[0], Path.Combine((string)arg[1], cnk[1]));
+                bw.ReportProgress(i + 1, (i + 1) + " / " + lines.Count);
+            }
+        }
+
+        //Master：Clientに作らせて受け取る
+        private void Web_DoWork(object sender, DoWorkEventArgs e)
+        {
+            object[] arg = (object[])e.Argument;
+            main.com_tcp_capture((string)arg[0], (string)arg[1], (string)arg[2], (bool)arg[3], (BackgroundWorker)sender);
+        }
+
+        //dataGridView3（選択）の行をdataGridView1に合わせる
+        private void dataGridView1_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (0 <= dataGridView1.FirstDisplayedScrollingRowIndex && dataGridView1.FirstDisplayedScrollingRowIndex < dataGridView3.RowCount)
+            {
+                dataGridView3.FirstDisplayedScrollingRowIndex = dataGridView1.FirstDisplayedScrollingRowIndex;
+            }
+        }
+
+        private void dataGridView3_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (0 <= dataGridView3.FirstDisplayedScrollingRowIndex && dataGridView3.FirstDisplayedScrollingRowIndex < dataGridView1.RowCount)
+            {
+                dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView3.FirstDisplayedScrollingRowIndex;
+            }
+        }
+
+        private void dataGridView3_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            dataGridView3.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
     }
 }
