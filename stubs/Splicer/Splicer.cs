@@ -226,6 +226,8 @@ class Splicer
         // the program reads the size on its first read past 30 bytes and checks the end on a later read
         for (int o = 0; o < b.Length; o += 16384)
         {
+            // its reads are slow (it decodes its whole buffer each time): the last part comes well after the rest
+            if (header != null && b.Length <= o + 16384) Thread.Sleep(300);
             stream.Write(b, o, Math.Min(16384, b.Length - o));
             Thread.Sleep(o == 0 ? 20 : 2);
         }
