@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -218,18 +219,19 @@ class Splicer
         }
         bmp.UnlockBits(d);
         bmp.Dispose();
-        if (header != null)
+        if (header == null)
         {
-            Send(stream, Encoding.ASCII.GetBytes(header + b.Length + " "));
-            Thread.Sleep(10);
+            // the screen: the BMP header, then the rest
+            stream.Write(b, 0, 54);
+            stream.Write(b, 54, b.Length - 54);
+            return;
         }
-        // the program reads the size on its first read past 30 bytes and checks the end on a later read
-        for (int o = 0; o < b.Length; o += 16384)
-        {
-            // its reads are slow (it decodes its whole buffer each time): the last part comes well after the rest
-            if (header != null && b.Length <= o + 16384) Thread.Sleep(300);
-            stream.Write(b, o, Math.Min(16384, b.Length - o));
-            Thread.Sleep(o == 0 ? 20 : 2);
-        }
+        // a capture: "CD S <no> X <size> ", then the BMP; the program reads the size on its first read past
+        // 30 bytes and sees the end only on a later read, so the header comes with the first bytes (a read
+        // alone, however slowly the program gets to the next) and the rest a little later
+        byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
+        Send(stream, h.Concat(b.Take(4096)).ToArray());
+        Thread.Sleep(150);
+        stream.Write(b, 4096, b.Length - 4096);
     }
 }
