@@ -128,7 +128,7 @@ namespace Splice_Data_Explorer2
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.RowHeadersVisible = false;
             this.dataGridView3.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dataGridView3.Size = new System.Drawing.Size(45, 330);
+            this.dataGridView3.Size = new System.Drawing.Size(45, 300);
             this.dataGridView3.TabIndex = 6;
             this.dataGridView3.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView3_CurrentCellDirtyStateChanged);
             this.dataGridView3.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridView3_Scroll);
@@ -152,6 +152,7 @@ namespace Splice_Data_Explorer2
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
+            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridView1.Location = new System.Drawing.Point(50, 35);
@@ -160,7 +161,7 @@ namespace Splice_Data_Explorer2
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersWidth = 60;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(945, 330);
+            this.dataGridView1.Size = new System.Drawing.Size(945, 300);
             this.dataGridView1.TabIndex = 7;
             this.dataGridView1.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_RowEnter);
             this.dataGridView1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridView1_Scroll);
@@ -170,9 +171,9 @@ namespace Splice_Data_Explorer2
             this.pictureBox_X.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pictureBox_X.BackColor = System.Drawing.Color.Black;
             this.pictureBox_X.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.pictureBox_X.Location = new System.Drawing.Point(5, 375);
+            this.pictureBox_X.Location = new System.Drawing.Point(5, 345);
             this.pictureBox_X.Name = "pictureBox_X";
-            this.pictureBox_X.Size = new System.Drawing.Size(320, 240);
+            this.pictureBox_X.Size = new System.Drawing.Size(360, 270);
             this.pictureBox_X.TabStop = false;
             // 
             // pictureBox_Y
@@ -180,9 +181,9 @@ namespace Splice_Data_Explorer2
             this.pictureBox_Y.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pictureBox_Y.BackColor = System.Drawing.Color.Black;
             this.pictureBox_Y.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.pictureBox_Y.Location = new System.Drawing.Point(330, 375);
+            this.pictureBox_Y.Location = new System.Drawing.Point(370, 345);
             this.pictureBox_Y.Name = "pictureBox_Y";
-            this.pictureBox_Y.Size = new System.Drawing.Size(320, 240);
+            this.pictureBox_Y.Size = new System.Drawing.Size(360, 270);
             this.pictureBox_Y.TabStop = false;
             // 
             // Form_Info_Splice
