@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -59,7 +58,7 @@ class Splicer
                 {
                     string cmd = part.Trim();
                     if (cmd.Length == 0) continue;
-                    Console.WriteLine("CMD: " + cmd);
+                    Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " CMD: " + cmd);
                     if (cmd == "RS")
                     {
                         Console.WriteLine("RS: connection closed");
@@ -86,6 +85,7 @@ class Splicer
         if (cmd == "CL A")
         {
             screens++;
+            Thread.Sleep(100);  // about the pace of a device's screen
             SendImage(stream, null, Draw(Color.FromArgb(0, 40, 90), model, lastKey, "SCREEN " + screens));
             return;
         }
@@ -142,7 +142,8 @@ class Splicer
         stream.Write(b, 0, b.Length);
     }
 
-    // PC W ddd ALL_X NAME raw [NAME raw ...]: changes the values held for PC R ddd ALL_X, writes the file back.
+    // PC W ddd ALL_X NAME raw [NAME raw ...] (or all raw values in order): changes the values held for
+    // PC R ddd ALL_X and writes the file back.
     static bool Write(string[] w)
     {
         int i = Find("PC R " + w[2] + " " + w[3]);
@@ -159,6 +160,12 @@ class Splicer
                     found = true;
                 }
             }
+        }
+        if (!found && w.Length - 4 == (held.Length - 4) / 2)
+        {
+            // values only, in the order PC R gives them
+            for (int k = 4; k < w.Length; k++) held[4 + (k - 4) * 2 + 1] = w[k];
+            found = true;
         }
         if (!found) return false;
         lines[i + 1] = string.Join(" ", held);
@@ -226,12 +233,15 @@ class Splicer
             stream.Write(b, 54, b.Length - 54);
             return;
         }
-        // a capture: "CD S <no> X <size> ", then the BMP; the program reads the size on its first read past
-        // 30 bytes and sees the end only on a later read, so the header comes with the first bytes (a read
-        // alone, however slowly the program gets to the next) and the rest a little later
+        // a capture: "CD S <no> X <size> " and the BMP, then its last bytes later: the program reads the size
+        // on its first read past 30 bytes and sees the end only on a later read (else it waits 2 s, and its
+        // next command may drop the connection); each of its reads is slow, so the header does not go alone
         byte[] h = Encoding.ASCII.GetBytes(header + b.Length + " ");
-        Send(stream, h.Concat(b.Take(4096)).ToArray());
-        Thread.Sleep(150);
-        stream.Write(b, 4096, b.Length - 4096);
+        byte[] first = new byte[h.Length + b.Length - 4096];
+        h.CopyTo(first, 0);
+        Array.Copy(b, 0, first, h.Length, b.Length - 4096);
+        Send(stream, first);
+        Thread.Sleep(300);
+        stream.Write(b, b.Length - 4096, 4096);
     }
 }
