@@ -519,8 +519,8 @@ namespace Splice_Data_Explorer2
                 bool success = ret.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(5));
                 if (success)
                 {
-                    flg = true;
                     tcpClient.EndConnect(ret);
+                    flg = true;
                 }
             }
             catch

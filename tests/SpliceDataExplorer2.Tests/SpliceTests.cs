@@ -34,6 +34,13 @@ namespace SpliceDataExplorer2.Tests
             return form;
         }
 
+        // Kills the stand-in; the program sees it go and is offline again.
+        static void Close(Process splicer)
+        {
+            splicer.Kill();
+            App.WaitFor(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "OFFLINE");
+        }
+
         static string Cell(DataGridView grid, int row, string header)
         {
             DataGridViewColumn col = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == header);
@@ -128,7 +135,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                Close(splicer);
             }
         }
 
@@ -193,7 +200,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                Close(splicer);
             }
         }
     }
