@@ -520,6 +520,7 @@ namespace Splice_Data_Explorer2
                 if (success)
                 {
                     tcpClient.EndConnect(ret);
+                    stream = tcpClient.GetStream();
                     flg = true;
                 }
             }

@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -93,39 +93,58 @@ namespace SpliceDataExplorer2.Tests
             }
         }
 
+        public static string Status()
+        {
+            return Ui(() => Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
+        }
+
+        // Lines the stand-in printed (its commands, "CMD: ..."), by process.
+        public static readonly Dictionary<int, List<string>> Output = new Dictionary<int, List<string>>();
+
         // Starts the splicer stand-in (stubs/Splicer) as model on address:2016, with a fresh copy of
-        // the model's sample memory file; returns once it accepts connections.
+        // the model's sample memory file (Memory(model, address)); returns once it listens.
         public static Process StartSplicer(string model, string address)
         {
             string stub = Path.Combine(Root, "stubs", "Splicer");
-            string memory = Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt");
-            File.Copy(Path.Combine(stub, model + ".txt"), memory, true);
+            File.Copy(Path.Combine(stub, model + ".txt"), Memory(model, address), true);
             ProcessStartInfo psi = new ProcessStartInfo("mono",
-                "\"" + Path.Combine(stub, "bin", "Debug", "net48", "Splicer.exe") + "\" " + model + " \"" + memory + "\" " + address + " 2016");
+                "\"" + Path.Combine(stub, "bin", "Debug", "net48", "Splicer.exe") + "\" " + model + " \"" + Memory(model, address) + "\" " + address + " 2016");
             psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
             Process p = Process.Start(psi);
+            List<string> output = new List<string>();
+            lock (Output) Output[p.Id] = output;
+            p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) { output.Add(e.Data); Console.WriteLine("SPLICER " + e.Data); } };
+            p.BeginOutputReadLine();
             DateTime end = DateTime.Now.AddSeconds(20);
             while (true)
             {
-                try
-                {
-                    using (TcpClient c = new TcpClient(address, 2016))
-                    {
-                        return p;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Assert.True(DateTime.Now < end, "the splicer stand-in did not start");
-                    Thread.Sleep(200);
-                }
+                lock (output) if (0 < output.Count) return p;  // its first line comes once it listens
+                Assert.True(DateTime.Now < end, "the splicer stand-in did not start");
+                Thread.Sleep(100);
             }
         }
 
-        // Connects the program to a splicer by Wi-Fi as a user does: the Wi-Fi item, the address typed into Form_WiFi, OK.
+        public static string Memory(string model, string address)
+        {
+            return Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt");
+        }
+
+        // Whether the stand-in p has printed a line ending in text.
+        public static bool Said(Process p, string text)
+        {
+            List<string> output;
+            lock (Output) output = Output[p.Id];
+            lock (output) return output.Exists(l => l.EndsWith(text));
+        }
+
+        // Connects the program to a splicer by Wi-Fi as a user does: the Wi-Fi item, the address typed into Form_WiFi, OK;
+        // returns once WifiButton_Click has ended (and, connected on the Monitor, once its screen requests run).
         public static void ConnectWifi(string address)
         {
+            WaitFor(Settled);
             ToolStripSplitButton wifi = Field<ToolStripSplitButton>("item_wifi");
+            Ui(() => typeof(Form_Main).GetField("wifi_ipaddr", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, null));
             Main.BeginInvoke(new Action(() => wifi.PerformButtonClick()));
             Form_WiFi dialog = null;
             WaitFor(() => (dialog = (Form_WiFi)Application.OpenForms["Form_WiFi"]) != null && dialog.Visible);
@@ -134,7 +153,40 @@ namespace SpliceDataExplorer2.Tests
                 dialog.textBox_IP.Text = address;
                 dialog.button_OK.PerformClick();
             });
-            WaitFor(() => Application.OpenForms["Form_WiFi"] == null, 30);
+            WaitFor(() => Field<string>("wifi_ipaddr") == address && Application.OpenForms["Form_WiFi"] == null, 30);
+            WaitFor(() => !Field<System.Timers.Timer>("imgTimer").Enabled);
+            Thread.Sleep(200);
+        }
+
+        // Starts the model's stand-in on address and connects the program to it.
+        public static Process Connect(string model, string address)
+        {
+            Process p = StartSplicer(model, address);
+            try
+            {
+                ConnectWifi(address);
+                Assert.Equal("WI-FI", Status());
+            }
+            catch
+            {
+                p.Kill();
+                throw;
+            }
+            return p;
+        }
+
+        // Kills the stand-in and waits till the program has let go of it (OFFLINE, its listener ended).
+        public static void Stop(Process splicer)
+        {
+            if (!splicer.HasExited) splicer.Kill();
+            WaitFor(() => Settled() && Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "OFFLINE");
+        }
+
+        // The program's listener thread has ended (one still winding down would close the next connection).
+        public static bool Settled()
+        {
+            Thread t = Field<Thread>("readThread");
+            return t == null || (t.ThreadState & System.Threading.ThreadState.Stopped) != 0;
         }
     }
 }

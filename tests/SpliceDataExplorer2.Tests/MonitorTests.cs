@@ -17,25 +17,13 @@ namespace SpliceDataExplorer2.Tests
             get { return App.Field<Form_Monitor>("form_m"); }
         }
 
-        private static string Status()
-        {
-            return App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text;
-        }
-
         // Connects to the stand-in at address by Wi-Fi, on the Monitor screen, and waits for its first screen.
         private static void Connect(string address)
         {
             App.Ui(() => Monitor.pictureBox_Monitor.BackgroundImage = null);
             App.ConnectWifi(address);
             App.Ui(() => App.Field<Button>("button1").PerformClick());
-            App.WaitFor(() => Status() == "WI-FI" && Monitor.pictureBox_Monitor.BackgroundImage != null);
-        }
-
-        // Kills the stand-in and waits till the program has seen it go (OFFLINE), for the next test.
-        private static void Stop(Process splicer)
-        {
-            splicer.Kill();
-            App.WaitFor(() => Status() == "OFFLINE");
+            App.WaitFor(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "WI-FI" && Monitor.pictureBox_Monitor.BackgroundImage != null);
         }
 
         // Sum of the colours of the shown screen over rows y0..y1-1 and columns x0..x1-1.
@@ -85,7 +73,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Stop(splicer);
+                App.Stop(splicer);
             }
         }
 
@@ -94,10 +82,10 @@ namespace SpliceDataExplorer2.Tests
         {
             Process splicer = App.StartSplicer("S179", "127.0.1.2");
             Connect("127.0.1.2");
-            Stop(splicer);
+            App.Stop(splicer);
             App.ConnectWifi("127.0.1.9");  // nothing listens there
             System.Threading.Thread.Sleep(1000);
-            Assert.Equal("OFFLINE", App.Ui(() => Status()));
+            Assert.Equal("OFFLINE", App.Status());
         }
 
         [Fact]
@@ -124,7 +112,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Stop(splicer);
+                App.Stop(splicer);
             }
         }
     }

@@ -19,30 +19,13 @@ namespace SpliceDataExplorer2.Tests
         // Connects to a fresh stand-in and presses the menu button (Monitor first, so the press is not ignored).
         private static Process Open(string model, string address, string button)
         {
-            App.WaitFor(Settled);
-            Process p = App.StartSplicer(model, address);
-            App.ConnectWifi(address);
-            App.WaitFor(() => !Settled() && App.Field<bool>("wifi_flg"));  // ConnectWifi may return before com_wifi_start has run
+            Process p = App.Connect(model, address);
             App.Ui(() =>
             {
                 App.Field<Button>("button1").PerformClick();
                 App.Field<Button>(button).PerformClick();
             });
             return p;
-        }
-
-        // The program has let go of its last stand-in: its listener thread has ended (one still winding down after
-        // a kill would close the next connection).
-        private static bool Settled()
-        {
-            Thread t = App.Field<Thread>("readThread");
-            return t == null || (t.ThreadState & System.Threading.ThreadState.Stopped) != 0;
-        }
-
-        private static void Close(Process p)
-        {
-            p.Kill();
-            App.WaitFor(Settled);
         }
 
         private static string[] Row(DataGridView grid, int row)
@@ -137,7 +120,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(p);
+                App.Stop(p);
             }
         }
 
@@ -168,7 +151,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(p);
+                App.Stop(p);
             }
         }
 
@@ -189,7 +172,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(p);
+                App.Stop(p);
             }
         }
 
@@ -214,7 +197,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(p);
+                App.Stop(p);
             }
         }
     }

@@ -84,7 +84,7 @@ namespace SpliceDataExplorer2.Tests
             {
                 if (App.Field<int>("web_s_flg") != 0) App.Ui(() => App.Field<ToolStripSplitButton>("item_remote").PerformButtonClick());
                 if (client != null) client.Kill();
-                if (!splicer.HasExited) splicer.Kill();
+                App.Stop(splicer);
             }
         }
 

@@ -15,15 +15,7 @@ namespace SpliceDataExplorer2.Tests
         // Starts the stand-in, connects, and opens the screen of menu button `button` (Gam_No `gam`) afresh.
         private static Process Open(string model, string address, string button, int gam)
         {
-            Process p = App.StartSplicer(model, address);
-            App.ConnectWifi(address);
-            // ConnectWifi may return inside the dialog's loop, before WifiButton_Click connects: wait for the read thread's stream
-            App.WaitFor(() =>
-            {
-                TcpClient c = App.Field<TcpClient>("tcpClient");
-                return c != null && c.Connected && ((IPEndPoint)c.Client.RemoteEndPoint).Address.ToString() == address
-                    && App.Field<NetworkStream>("stream") == c.GetStream();
-            });
+            Process p = App.Connect(model, address);
             App.Ui(() =>
             {
                 App.Field<Form_SData_Fusion>("form_f").com_Redisplay_flag();
@@ -35,13 +27,6 @@ namespace SpliceDataExplorer2.Tests
             return p;
         }
 
-        // Kills the stand-in and waits till the program has seen it go (OFFLINE), for the next test.
-        private static void Stop(Process p)
-        {
-            p.Kill();
-            App.WaitFor(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "OFFLINE");
-        }
-
         // Shift+button8: button1_Click takes web_sys_flg as Shift, as Web_C_waitConn sets it for "PI ALL_SYSTEM".
         private static void SystemKey()
         {
@@ -50,7 +35,7 @@ namespace SpliceDataExplorer2.Tests
 
         private static string Memory(string model, string address)
         {
-            return File.ReadAllText(Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt"));
+            return File.ReadAllText(App.Memory(model, address));
         }
 
         // The value shown for a parameter in dataGridView2.
@@ -118,7 +103,7 @@ namespace SpliceDataExplorer2.Tests
                 Assert.Equal("90", Param(f.dataGridView2, "THETA_OFFSET"));
                 Assert.Equal("20", Param(f.dataGridView2, "EXTINCTION_LIMIT"));
             }
-            finally { Stop(p); }
+            finally { App.Stop(p); }
         }
 
         [Fact]
@@ -138,7 +123,7 @@ namespace SpliceDataExplorer2.Tests
                 Assert.Equal("Micro 25mm", App.Ui(() => h.dataGridView1[0, 4].Value));
                 Assert.Equal("25", Param(h.dataGridView2, "SLEEVE_LENGTH"));
             }
-            finally { Stop(p); }
+            finally { App.Stop(p); }
         }
 
         [Fact]
@@ -155,7 +140,7 @@ namespace SpliceDataExplorer2.Tests
                 Assert.Equal("1.5", Param(s.dataGridView2, "ARC_COMP_LIMIT"));
                 Assert.Equal("10", Param(s.dataGridView2, "AUTO_POWER_OFF"));
             }
-            finally { Stop(p); }
+            finally { App.Stop(p); }
         }
 
         // An edited value goes out as PC W (scaled back to raw), reaches the stand-in and is shown as read back.
@@ -178,7 +163,7 @@ namespace SpliceDataExplorer2.Tests
                 App.WaitFor(() => Memory("S179", "127.0.2.5").Contains(" TEMP_OFFSET 25 "));
                 App.WaitFor(() => s.dataGridView2.RowCount > t && "2.5" == "" + s.dataGridView2[6, t].Value);
             }
-            finally { Stop(p); }
+            finally { App.Stop(p); }
         }
     }
 }

@@ -20,9 +20,7 @@ namespace SpliceDataExplorer2.Tests
         // Starts the model's stand-in, connects, and opens the splice screen as a user does (Monitor, then Splice).
         static Form Open(string model, string address, out Process splicer)
         {
-            splicer = App.StartSplicer(model, address);
-            App.ConnectWifi(address);
-            App.WaitFor(() => App.Field<bool>("wifi_flg"));
+            splicer = App.Connect(model, address);
             Form form = App.Field<Form>(model == "S179" ? "form_s" : "form_s2");
             foreach (string b in new[] { "button1", "button4" })
             {
@@ -32,13 +30,6 @@ namespace SpliceDataExplorer2.Tests
                 App.WaitFor(() => App.Field<Panel>("panel1").Enabled && Application.OpenForms["Dialog_Progress"] == null, 30);
             }
             return form;
-        }
-
-        // Kills the stand-in; the program sees it go and is offline again.
-        static void Close(Process splicer)
-        {
-            splicer.Kill();
-            App.WaitFor(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "OFFLINE");
         }
 
         static string Cell(DataGridView grid, int row, string header)
@@ -135,7 +126,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(splicer);
+                App.Stop(splicer);
             }
         }
 
@@ -200,7 +191,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                Close(splicer);
+                App.Stop(splicer);
             }
         }
     }

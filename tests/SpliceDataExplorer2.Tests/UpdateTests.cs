@@ -14,29 +14,12 @@ namespace SpliceDataExplorer2.Tests
     {
         static Form_Update Form { get { return App.Field<Form_Update>("form_u"); } }
 
-        // Connected to the stand-in at address, on the update screen through menu button 8.
-        static void Show(string address)
+        // Connected to a fresh stand-in at address, on the update screen through menu button 8.
+        static Process Show(string model, string address)
         {
-            App.ConnectWifi(address);
-            App.WaitFor(() => App.Field<string>("wifi_ipaddr") == address && App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text == "WI-FI");
+            Process p = App.Connect(model, address);
             App.Ui(() => App.Field<Button>("button1").PerformClick());
             App.Ui(() => App.Field<Button>("button8").PerformClick());
-        }
-
-        // The stand-in as App.StartSplicer starts it, with its stdout read into output.
-        static Process StartSplicer(string model, string address, List<string> output)
-        {
-            string stub = Path.Combine(App.Root, "stubs", "Splicer");
-            string memory = Path.Combine(Path.GetTempPath(), "splicer_" + model + "_" + address + ".txt");
-            File.Copy(Path.Combine(stub, model + ".txt"), memory, true);
-            ProcessStartInfo psi = new ProcessStartInfo("mono",
-                "\"" + Path.Combine(stub, "bin", "Debug", "net48", "Splicer.exe") + "\" " + model + " \"" + memory + "\" " + address + " 2016");
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            Process p = Process.Start(psi);
-            p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
-            p.BeginOutputReadLine();
-            App.WaitFor(() => { lock (output) return 0 < output.Count; });  // its first line comes once it listens
             return p;
         }
 
@@ -52,12 +35,11 @@ namespace SpliceDataExplorer2.Tests
         [Fact]
         public void Screen_ShowsModelAndVersion_UpdateOnlyWithAFileChosen()
         {
-            Process splicer = App.StartSplicer("S185", "127.0.5.1");
+            Form_Update f = Form;
+            App.Ui(() => f.button3.PerformClick());  // no file chosen
+            Process splicer = Show("S185", "127.0.5.1");
             try
             {
-                Form_Update f = Form;
-                App.Ui(() => f.button3.PerformClick());  // no file chosen
-                Show("127.0.5.1");
                 Assert.Equal("S185", App.Ui(() => f.label_Name.Text));
                 Assert.Equal("1.10", App.Ui(() => f.label_F_Ver.Text));
                 Assert.False(App.Ui(() => f.but_Update.Enabled));
@@ -75,29 +57,24 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                App.Stop(splicer);
             }
         }
 
         [Fact]
         public void Update_SendsTheFileInPacketsThenRestartsAndReconnects()
         {
-            List<string> output = new List<string>();
-            Process splicer = StartSplicer("S179", "127.0.5.2", output);
+            Process splicer = Show("S179", "127.0.5.2");
             try
             {
-                Show("127.0.5.2");
                 Form_Update f = Form;
                 string file = File_("S179_V2.20", 8192 * 2 + 1000);
                 App.Ui(() => f.com_file_set(file));
                 App.Ui(() => f.but_Update.PerformClick());
-                App.WaitFor(() => { lock (output) return output.Exists(l => l.EndsWith("CMD: RS")); });
-                lock (output)
-                {
-                    Assert.Contains(output, l => l.EndsWith("CMD: UP AP " + (8192 * 2 + 1000)));
-                    Assert.Contains("UP AP received " + (8192 * 2 + 1000) + " bytes", output);
-                    Assert.Contains("UP AP MD5 " + BitConverter.ToString(MD5.Create().ComputeHash(File.ReadAllBytes(file))), output);
-                }
+                App.WaitFor(() => App.Said(splicer, "CMD: RS"));
+                Assert.True(App.Said(splicer, "CMD: UP AP " + (8192 * 2 + 1000)));
+                Assert.True(App.Said(splicer, "UP AP received " + (8192 * 2 + 1000) + " bytes"));
+                Assert.True(App.Said(splicer, "UP AP MD5 " + BitConverter.ToString(MD5.Create().ComputeHash(File.ReadAllBytes(file)))));
                 Assert.Equal("OFFLINE", App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
                 Assert.Equal("", App.Ui(() => f.label_F_Ver.Text));
 
@@ -108,7 +85,7 @@ namespace SpliceDataExplorer2.Tests
             }
             finally
             {
-                splicer.Kill();
+                App.Stop(splicer);
             }
         }
     }
