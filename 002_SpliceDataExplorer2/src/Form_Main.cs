@@ -352,6 +352,11 @@ namespace Splice_Data_Explorer2
                 tcpSv.tcp_end();
                 //202004
                 Web_Chat_Stop();
+                //Masterで受けた画像の大きさのままでは、自分のスプライサの画像が入らない
+                data1 = new byte[820000];
+                data2 = new byte[820000];
+                data3 = new byte[820000];
+                data4 = new byte[820000];
             }
             if (no_Model.Contains("S185"))
             {
