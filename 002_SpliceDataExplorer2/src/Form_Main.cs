@@ -2618,7 +2618,6 @@ namespace Splice_Data_Explorer2
             catch
             {
             }
-            FCreate_Error();
             if (web_s_flg == 1)
             {
                 FCreate_Error();
