@@ -152,6 +152,7 @@ namespace SpliceDataExplorer2.Tests
             finally
             {
                 App.Stop(p);
+                Directory.Delete(Path.Combine(Path.GetTempPath(), "web_dir"), true);  // as the Client's upload does
             }
         }
 
