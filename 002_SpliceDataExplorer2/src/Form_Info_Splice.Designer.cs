@@ -188,7 +188,7 @@ namespace Splice_Data_Explorer2
             // 
             // Form_Info_Splice
             // 
-            this.ClientSize = new System.Drawing.Size(1000, 620);
+            this.ClientSize = new System.Drawing.Size(1018, 636);
             this.Controls.Add(this.button_up);
             this.Controls.Add(this.button_down);
             this.Controls.Add(this.label1);

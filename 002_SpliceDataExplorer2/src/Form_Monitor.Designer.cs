@@ -203,7 +203,7 @@ namespace Splice_Data_Explorer2
             // 
             // Form_Monitor
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.ClientSize = new System.Drawing.Size(1018, 636);
             this.Controls.Add(this.pictureBox_Monitor2);
             this.Controls.Add(this.pictureBox_Monitor);
             this.Controls.Add(this.button_POWER);

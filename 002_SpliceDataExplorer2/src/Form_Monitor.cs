@@ -20,6 +20,8 @@ namespace Splice_Data_Explorer2
         private void Form_Monitor_Load(object sender, EventArgs e)
         {
             DrawChange();
+            //最後に開くモニタを最前面に（Mono では他の子画面が前に残ることがある）
+            BeginInvoke(new MethodInvoker(BringToFront));
         }
 
         //キー: TagのキーをForm_Mainへ

@@ -166,7 +166,7 @@ namespace Splice_Data_Explorer2
             // 
             // Form_SData_Heater
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.ClientSize = new System.Drawing.Size(1018, 636);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.dataGridView2);
             this.Controls.Add(this.button_All);

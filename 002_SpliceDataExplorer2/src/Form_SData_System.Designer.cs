@@ -120,7 +120,7 @@ namespace Splice_Data_Explorer2
             // 
             // Form_SData_System
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.ClientSize = new System.Drawing.Size(1018, 636);
             this.Controls.Add(this.dataGridView2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Form_SData_System";

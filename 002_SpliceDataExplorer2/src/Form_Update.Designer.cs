@@ -157,7 +157,7 @@ namespace Splice_Data_Explorer2
             // 
             // Form_Update
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.ClientSize = new System.Drawing.Size(1018, 636);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
