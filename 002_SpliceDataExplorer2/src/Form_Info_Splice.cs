@@ -175,37 +175,7 @@ namespace Splice_Data_Explorer2
                 lines.Add(comd + " X," + name + "X.png");
                 lines.Add(comd + " Y," + name + "Y.png");
             }
-            if (lines.Count == 0) return;
-            Dialog_Progress Pro_Dlg;
-            if (main.com_Web_sflag() == 2)
-            {
-                File.WriteAllLines(Path.Combine(Path.GetTempPath(), "cap_Splice.csv"), lines);
-                Pro_Dlg = new Dialog_Progress(button_img.Text, new DoWorkEventHandler(Web_DoWork), new object[] { "S", "cap_Splice.csv", f_dir, true });
-            }
-            else
-            {
-                Pro_Dlg = new Dialog_Progress(button_img.Text, new DoWorkEventHandler(Image_DoWork), new object[] { lines, f_dir });
-            }
-            Pro_Dlg.ShowDialog(this);
-            Pro_Dlg.Dispose();
-        }
-
-        private void Image_DoWork(object sender, DoWorkEventArgs e)
-        {
-            BackgroundWorker bw = (BackgroundWorker)sender;
-            object[] arg = (object[])e.Argument;
-            List<string> lines = (List<string>)arg[0];
-            for (int i = 0; i < lines.Count; i++)
-            {
-                if (bw.CancellationPending)
-                {
-                    e.Cancel = true;
-                    return;
-                }
-                string[] cnk = lines[i].Split(',');
-                main.Com_Capture_get(cnk[0], Path.Combine((string)arg[1], cnk[1]));
-                bw.ReportProgress(i + 1, (i + 1) + " / " + lines.Count);
-            }
+            Capture_Save.com_Save(this, lines, "S", "cap_Splice.csv", "Splice_image", f_dir);
         }
 
         //Master：Clientに作らせて受け取る

@@ -181,6 +181,7 @@ namespace SpliceDataExplorer2.Tests
                     choice[0, 6].Value = 1;
                 });
                 Save(form, "com_img_save", dir);
+                dir = Path.Combine(dir, "Splice_image");  // as the Master's save lays them
                 string[] files = Directory.GetFiles(dir, "*.png").Select(Path.GetFileName).OrderBy(n => n).ToArray();
                 Assert.Equal(model == "S179" ? new[] { "00003_X.png", "00003_Y.png", "00007_X.png", "00007_Y.png" }
                     : new[] { "00003_EX.png", "00003_EY.png", "00003_SX.png", "00003_SY.png", "00007_EX.png", "00007_EY.png", "00007_SX.png", "00007_SY.png" }, files);
