@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Globalization;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace Splice_Data_Explorer2
@@ -83,18 +79,7 @@ namespace Splice_Data_Explorer2
             pictureBox_XE.BackgroundImage = null;
             pictureBox_YE.BackgroundImage = null;
             main.ComUsb_Splice(ref splice_cnt, ref serial, ref web_flg);
-            //自前のスプライサはファイルから
-            if (web_flg == 0 && 0 < splice_cnt)
-            {
-                foreach (string line in File.ReadAllLines(Path.Combine(Path.GetTempPath(), "splice_d.csv")))
-                {
-                    dataGridView1.Rows.Add((line == "SE") ? new string(',', dataGridView1.ColumnCount - 1).Split(',') : line.Split(','));
-                }
-            }
-            for (int i = 0; i < dataGridView1.RowCount; i++)
-            {
-                dataGridView3.Rows.Add(0, "");
-            }
+            Splice_List.com_Rows_set(dataGridView1, dataGridView3, web_flg, splice_cnt);
             com_HeaderCell_No(main.Web_Splice_start_No());
             button_up.Visible = (web_flg != 0);
             button_down.Visible = (web_flg != 0);
@@ -176,19 +161,7 @@ namespace Splice_Data_Explorer2
 
         private void com_csv_save(string sf_name)
         {
-            string sno = dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-            string eno = dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-            if (main.com_Web_sflag() == 2)
-            {
-                //Client側のsplice_data_setが作る
-                Dialog_Progress Pro_Dlg = new Dialog_Progress(Properties.Resources.String12, new DoWorkEventHandler(Web_DoWork),
-                    new object[] { "s " + sno.Replace("/", "_") + " " + eno.Replace("/", "_"), sf_name, Path.GetTempPath(), false });
-                Pro_Dlg.ShowDialog(this);
-                Pro_Dlg.Dispose();
-                return;
-            }
-            File.WriteAllText(sf_name, s124_flg ? "" : Csv_Name, Encoding.GetEncoding("Shift_JIS"));
-            main.ComUsb_Splice_cnt(splice_cnt, sno, eno, sf_name);
+            Splice_List.com_csv_save(this, dateTimePicker1, dateTimePicker2, s124_flg ? "" : Csv_Name, splice_cnt, sf_name);
         }
 
         //画像保存（dataGridView3で選んだデータ）
@@ -218,28 +191,14 @@ namespace Splice_Data_Explorer2
             Capture_Save.com_Save(this, lines, "S", "cap_Splice.csv", "Splice_image", f_dir);
         }
 
-        //Master：Clientに作らせて受け取る
-        private void Web_DoWork(object sender, DoWorkEventArgs e)
-        {
-            object[] arg = (object[])e.Argument;
-            main.com_tcp_capture((string)arg[0], (string)arg[1], (string)arg[2], (bool)arg[3], (BackgroundWorker)sender);
-        }
-
-        //dataGridView3（選択）の行をdataGridView1に合わせる
         private void dataGridView1_Scroll(object sender, ScrollEventArgs e)
         {
-            if (0 <= dataGridView1.FirstDisplayedScrollingRowIndex && dataGridView1.FirstDisplayedScrollingRowIndex < dataGridView3.RowCount)
-            {
-                dataGridView3.FirstDisplayedScrollingRowIndex = dataGridView1.FirstDisplayedScrollingRowIndex;
-            }
+            Splice_List.com_Scroll(dataGridView1, dataGridView3);
         }
 
         private void dataGridView3_Scroll(object sender, ScrollEventArgs e)
         {
-            if (0 <= dataGridView3.FirstDisplayedScrollingRowIndex && dataGridView3.FirstDisplayedScrollingRowIndex < dataGridView1.RowCount)
-            {
-                dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView3.FirstDisplayedScrollingRowIndex;
-            }
+            Splice_List.com_Scroll(dataGridView3, dataGridView1);
         }
 
         private void dataGridView3_CurrentCellDirtyStateChanged(object sender, EventArgs e)
