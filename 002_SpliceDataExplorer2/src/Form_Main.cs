@@ -291,6 +291,7 @@ namespace Splice_Data_Explorer2
                 //201209
                 wifi_ipaddr = "127.0.0.1";
                 web_flg = true;
+                fin = true;
                 com_wifi_end();
                 com_wifi_start();
                 string chk_data = tcpSv.com_Check_farm_UP(false);
@@ -466,6 +467,7 @@ namespace Splice_Data_Explorer2
             {
                 if (wifi_ipaddr != "")
                 {
+                    fin = true;
                     com_wifi_end();
                     com_wifi_start();
                 }
@@ -551,6 +553,11 @@ namespace Splice_Data_Explorer2
                 }
                 if (readThread != null)
                 {
+                    //finで終わる場合、受信スレッドが閉じた接続で終わるのを待つ（次の接続を閉じないように）
+                    if (fin && readThread != Thread.CurrentThread)
+                    {
+                        readThread.Join();
+                    }
                     readThread.Abort();
                 }
 

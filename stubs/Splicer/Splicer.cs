@@ -24,6 +24,7 @@ class Splicer
     static object gate = new object();
     static string lastKey = "KEY -";
     static int screens = 0;
+    static int open = 0;
 
     static void Main(string[] args)
     {
@@ -38,7 +39,8 @@ class Splicer
         while (true)
         {
             TcpClient client = listener.AcceptTcpClient();
-            Thread t = new Thread(() => Serve(client));
+            Console.WriteLine("connections " + Interlocked.Increment(ref open));
+            Thread t = new Thread(() => { Serve(client); Console.WriteLine("connections " + Interlocked.Decrement(ref open)); });
             t.IsBackground = true;
             t.Start();
         }

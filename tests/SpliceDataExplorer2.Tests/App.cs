@@ -138,11 +138,20 @@ namespace SpliceDataExplorer2.Tests
             lock (output) return output.Exists(l => l.EndsWith(text));
         }
 
+        // How many connections the stand-in p holds open (its last "connections N" line).
+        public static int Connections(Process p)
+        {
+            List<string> output;
+            lock (Output) output = Output[p.Id];
+            string last;
+            lock (output) last = output.FindLast(l => l.StartsWith("connections "));
+            return last == null ? 0 : int.Parse(last.Substring("connections ".Length));
+        }
+
         // Connects the program to a splicer by Wi-Fi as a user does: the Wi-Fi item, the address typed into Form_WiFi, OK;
         // returns once WifiButton_Click has ended (and, connected on the Monitor, once its screen requests run).
         public static void ConnectWifi(string address)
         {
-            WaitFor(Settled);
             ToolStripSplitButton wifi = Field<ToolStripSplitButton>("item_wifi");
             Ui(() => typeof(Form_Main).GetField("wifi_ipaddr", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, null));
             Main.BeginInvoke(new Action(() => wifi.PerformButtonClick()));

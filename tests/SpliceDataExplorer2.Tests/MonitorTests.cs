@@ -89,6 +89,32 @@ namespace SpliceDataExplorer2.Tests
         }
 
         [Fact]
+        public void Wifi_SwitchedBetweenSplicers_OnlyTheCurrentOneStaysConnected()
+        {
+            Process a = App.StartSplicer("S185", "127.0.1.4");
+            Process b = App.StartSplicer("S124", "127.0.1.5");
+            try
+            {
+                Connect("127.0.1.4");
+                for (int i = 1; i <= 30; i++)
+                {
+                    App.ConnectWifi(i % 2 == 1 ? "127.0.1.5" : "127.0.1.4");
+                    Assert.Equal("WI-FI", App.Status());
+                }
+                // a second listener, or the old one closing the new connection, shows by now
+                System.Threading.Thread.Sleep(3000);
+                Assert.Equal(1, App.Connections(a));
+                Assert.Equal(0, App.Connections(b));
+                Assert.Equal("WI-FI", App.Status());
+            }
+            finally
+            {
+                b.Kill();
+                App.Stop(a);
+            }
+        }
+
+        [Fact]
         public void Flip_TurnsScreen_FullScreenLeftByBack()
         {
             Process splicer = App.StartSplicer("S179", "127.0.1.3");
