@@ -95,7 +95,7 @@ namespace SDE2_tcp
             try
             {
                 myTimer2.Enabled = false;
-                newSock.Close();
+                if (newSock != null) newSock.Close();
                 sock.Close();
                 sock_chat.Close();
                 tMain.Abort();
@@ -143,7 +143,7 @@ namespace SDE2_tcp
                 while (true)
                 {
                     byte[] data = new byte[BufferSize];
-                    newSock.Receive(data);
+                    if (newSock.Receive(data) == 0) return;        // 相手が閉じた
                     String sData = System.Text.Encoding.UTF8.GetString(data);
                     // Remove Enter & zero  CR|LF
                     sData = sData.Replace("\r\n", "");
@@ -154,7 +154,7 @@ namespace SDE2_tcp
                     }
                     Console.WriteLine(DateTime.Now.ToString("HH:mm:ss(fff))" + " TS=") + data2);
 
-                    if (data2 != "")
+                    if (1 < data2.Length)
                     {
                         string str = data2.Substring(0, 2);
 
@@ -369,7 +369,9 @@ namespace SDE2_tcp
                 Time2_flg = false;
             }
             catch 
-            { }
+            {
+                Time2_flg = false;
+            }
         }
 
         public string com_Check_file_UP()
@@ -416,7 +418,7 @@ namespace SDE2_tcp
             // File Delete
             if (0 <= ret_Name.IndexOf("CHAT"))
             {
-                com_chat_file(sDir + "CHAT");
+                if (com_chat_file(sDir + "CHAT") == null) return "0";
                 com_dir_file_del(sDir + ret_Name);
             }
             else
@@ -460,9 +462,10 @@ namespace SDE2_tcp
             }
             sDir = WebSVR + DnDir;
             string myFile = Path.Combine(f_dir, i_name + ".zip");
-            com_download_file(sDir, myFile);
-
-            com_dir_file_del(DnDir);
+            if (com_download_file(sDir, myFile))
+            {
+                com_dir_file_del(DnDir);
+            }
             return i_name;
         }
         ///////////////////////////////////////////
@@ -490,12 +493,14 @@ namespace SDE2_tcp
             }
             sDir = WebSVR + DnDir;
             Console.WriteLine(sDir + " " + myFile);
-            com_download_file(sDir, myFile);
-            com_dir_file_del(DnDir);
+            if (com_download_file(sDir, myFile))
+            {
+                com_dir_file_del(DnDir);
+            }
         }
 
         ///////////////////////////////////////////
-        public void com_download_file(string bf_name, string af_name)
+        public bool com_download_file(string bf_name, string af_name)
         {
             WebClient u = new WebClient();
             u.Headers[HttpRequestHeader.Authorization] = g_Convert;
@@ -505,9 +510,11 @@ namespace SDE2_tcp
                 u.DownloadFile(bf_name, af_name);
                 u.Dispose();
                 u = null;
+                return true;
             }
             catch
             {
+                return false;       // 取れなければサーバーに残す
             }
         }
         ///////////////////////////////////////////
@@ -607,7 +614,10 @@ namespace SDE2_tcp
                 chat_data = out_data;
                 Console.WriteLine(DateTime.Now.ToString("HH:mm:ss(fff))" + " TC4") + out_data);
             }
-            catch { }
+            catch
+            {
+                return null;        // 取れなければサーバーに残す
+            }
             return out_data;
         }
 
@@ -722,7 +732,6 @@ namespace SDE2_tcp
 
                     DateTime dt = System.DateTime.Now;
                     Console.WriteLine(dt.ToString("HH:mm:ss(fff))"));
-                    ret_flg = false;
                     var res = req.GetResponse();
                     Console.WriteLine(((HttpWebResponse)res).StatusDescription);
                     string res_data = ((HttpWebResponse)res).StatusDescription;
@@ -872,7 +881,9 @@ namespace SDE2_tcp
                 Time1_flg = false;
             }
             catch
-            {}
+            {
+                Time1_flg = false;
+            }
         }
 
         public string com_Check_file_DOWN()
@@ -918,6 +929,7 @@ namespace SDE2_tcp
             if (0 <= ret_Name.IndexOf("UU Chat"))
             {
                 string sBuff = com_chat_file(sDir + "UU Chat");
+                if (sBuff == null) return "0";
                 com_dir_file_del(sDir + ret_Name);
                 ret_Name = sBuff;
             }
@@ -985,7 +997,7 @@ namespace SDE2_tcp
                     string[] aryURL = sDDir.Split(':');
                     if (Cipher_cnt <= aryURL.Length)
                     {
-                        WebSVR = "http://" + aryURL[0] + WebDir;  // URL
+                        WebSVR = "https://" + aryURL[0] + WebDir;  // URL
                         Console.WriteLine(WebSVR);
                         g_User = aryURL[1];                     // UserID
                         g_Passwd = aryURL[2];                   // Password

@@ -155,7 +155,7 @@ namespace SpliceDataExplorer2.Tests
             });
         }
 
-        private static void EnsureWebdav()
+        internal static void EnsureWebdav()
         {
             try
             {
@@ -172,7 +172,7 @@ namespace SpliceDataExplorer2.Tests
             return Run("xdotool", args, display);
         }
 
-        private static string Run(string file, string args, string display)
+        internal static string Run(string file, string args, string display)
         {
             ProcessStartInfo psi = new ProcessStartInfo(file, args);
             psi.UseShellExecute = false;
