@@ -6,7 +6,7 @@ namespace Splice_Data_Explorer2
 {
     public partial class Form_Info_Error : Form
     {
-        //ComUsb_Error が入れる列（dataGridView2 に1行ずつ。FCreate_Error はその行数だけ列を書く）
+        //ComUsb_Error が入れる列（dataGridView2 に1行ずつ）
         private string[] Error_Name = { "Date", "No.", "Error Code", "Temperature[deg.C]", "Pressure[hPa]", "Arc Count", "Arc Comp.", "Arc Power", "Before Images", "After Images", "Program Name", "Left Fiber", "Right Fiber", "Model", "Serial" };
         private string[] Error_Name_S185 = { "Date", "No.", "Error Code", "Temperature[deg.C]", "Pressure[hPa]", "Arc Count", "Arc Comp.", "Arc Power", "Before Images", "After Images", "Program Name", "Left Fiber", "Right Fiber", "Left Fiber Type", "Right Fiber Type", "Model", "Serial" };
 

@@ -250,13 +250,14 @@ namespace Splice_Data_Explorer2
             {
                 web_Id = dlg.strId;
                 ComUsb_Command("VG");
-                tcpSv.tcp_ver_set(com_data.Replace("\r\n", ""));
+                if (com_data != null) tcpSv.tcp_ver_set(com_data.Replace("\r\n", ""));
                 string chk_data = tcpSv.com_Check_farm_UP(false);
                 string[] ret_data = chk_data.Replace("\r\n", "").Split(' ');
                 if (ret_data.Length <= 3)
                 {
                     MessageBox.Show(Properties.Resources.String16);
                     com_Web_End();
+                    imgTimer.Enabled = true;    //モニタに戻る
                     return;
                 }
                 imgTimer2.Interval = 20000d;
@@ -511,7 +512,7 @@ namespace Splice_Data_Explorer2
             }
             finally
             {
-                wifi_flg = true;
+                wifi_flg = tcpClient != null && tcpClient.Connected;
             }
         }
 
@@ -608,7 +609,7 @@ namespace Splice_Data_Explorer2
                                         //201209
                                         if (web_flg)
                                         {
-                                            Array.Copy(data, 0, data_p, 0, counter);
+                                            Array.Copy(p_data, 0, data_p, 0, counter);
                                             pp_cnt = counter;
                                             counter = 0;
                                             sync_flg = false;
@@ -2423,86 +2424,92 @@ namespace Splice_Data_Explorer2
             int cnt = 0;
             string sCSV = null;
             StreamWriter sr = new StreamWriter(sf_name, true, Encoding.GetEncoding("Shift_JIS"));
-            for (i = data_max_cnt; 0 < i; i--)
+            try
             {
-                if(bw_flg)
+                for (i = data_max_cnt; 0 < i; i--)
                 {
-                    bw_splice.ReportProgress(cnt, cnt + " / " + data_max_cnt);
-                }
-                
-                string lch = string.Format("LD {0:D5}", i);
-                ComUsb_Command(lch);
-
-                if (com_data == null) { cnt++; continue; }
-                if (com_data.IndexOf("SE LD") == 0) { cnt++; continue; }
-
-                string[] check1 = com_data.Replace("\r\n", "\n").Split('\n');
-
-                string[] check = check1[0].Split(' ');
-                string[] data = check[2].Split('/');
-                string cnk_data = data[2] + "/" + data[1] + "/" + data[0];
-                int sret = cnk_data.CompareTo(sno);
-                int eret = cnk_data.CompareTo(eno);
-                if (0 <= sret && eret <= 0)
-                {
-                    if (no_Model.Contains("S179"))
+                    if(bw_flg)
                     {
-                        string icon = (check[14] == "NULL") ? "No Error" : check[14];
-                        sCSV = check[1] + "," + check[15] + "," + check[7] + ","
-                        + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + ","
-                        + check[12] + "," + check[13] + "," + check[8] + "," + check[6] + "," + check[9] + "," + check[10] + "," + check[11] + "," + icon + "," + no_Model + "," + no_Serial;
-                        sr.WriteLine(sCSV);
+                        bw_splice.ReportProgress(cnt, cnt + " / " + data_max_cnt);
                     }
-                    else if (no_Model.Contains("S185"))
+                
+                    string lch = string.Format("LD {0:D5}", i);
+                    ComUsb_Command(lch);
+
+                    if (com_data == null) { cnt++; continue; }
+                    if (com_data.IndexOf("SE LD") == 0) { cnt++; continue; }
+
+                    string[] check1 = com_data.Replace("\r\n", "\n").Split('\n');
+
+                    string[] check = check1[0].Split(' ');
+                    string[] data = check[2].Split('/');
+                    string cnk_data = data[2] + "/" + data[1] + "/" + data[0];
+                    int sret = cnk_data.CompareTo(sno);
+                    int eret = cnk_data.CompareTo(eno);
+                    if (0 <= sret && eret <= 0)
                     {
-                        string icon = (check[21] == "NULL") ? "No Error" : check[21];
-                        if (check1.Length <= 7)
+                        if (no_Model.Contains("S179"))
                         {
-                            sCSV = check[1] + "," + check[23] + "," + check[24] + "," + check[7] + ","
-                                + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + "," + check1[4] + "," + check1[5] + ","
-                                + check[22] + "," + check[12] + "," + check[13] + "," + check[8] + "," + check[14] + "," + check[15] + "," + check[6] + "," + check[9] + "," + check[10]
-                                + "," + check[11] + "," + check[20] + "," + check[16] + "," + check[17] + "," + check[18] + "," + check[19] + "," + icon + "," + no_Model + "," + no_Serial;
+                            string icon = (check[14] == "NULL") ? "No Error" : check[14];
+                            sCSV = check[1] + "," + check[15] + "," + check[7] + ","
+                            + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + ","
+                            + check[12] + "," + check[13] + "," + check[8] + "," + check[6] + "," + check[9] + "," + check[10] + "," + check[11] + "," + icon + "," + no_Model + "," + no_Serial;
+                            sr.WriteLine(sCSV);
+                        }
+                        else if (no_Model.Contains("S185"))
+                        {
+                            string icon = (check[21] == "NULL") ? "No Error" : check[21];
+                            if (check1.Length <= 7)
+                            {
+                                sCSV = check[1] + "," + check[23] + "," + check[24] + "," + check[7] + ","
+                                    + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + "," + check1[4] + "," + check1[5] + ","
+                                    + check[22] + "," + check[12] + "," + check[13] + "," + check[8] + "," + check[14] + "," + check[15] + "," + check[6] + "," + check[9] + "," + check[10]
+                                    + "," + check[11] + "," + check[20] + "," + check[16] + "," + check[17] + "," + check[18] + "," + check[19] + "," + icon + "," + no_Model + "," + no_Serial;
+                            }
+                            else
+                            {
+                                sCSV = check[1] + "," + check[23] + "," + check[24] + "," + check[7] + ","
+                                    + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + "," + check1[4] + "," + check1[5] + ","
+                                    + check[22] + "," + check[12] + "," + check[13] + "," + check[8] + "," + check[14] + "," + check[15] + "," + check[6] + "," + check[9] + "," + check[10]
+                                    + "," + check[11] + "," + check[20] + "," + check[16] + "," + check[17] + "," + check[18] + "," + check[19] + "," + icon + "," + no_Model + "," + no_Serial + "," + check1[6];
+                            }
+                            sr.WriteLine(sCSV);
                         }
                         else
                         {
-                            sCSV = check[1] + "," + check[23] + "," + check[24] + "," + check[7] + ","
-                                + cnk_data + " " + check[3] + "," + check[4] + "," + check[5] + "," + check1[1] + "," + check1[2] + "," + check1[3] + "," + check1[4] + "," + check1[5] + ","
-                                + check[22] + "," + check[12] + "," + check[13] + "," + check[8] + "," + check[14] + "," + check[15] + "," + check[6] + "," + check[9] + "," + check[10]
-                                + "," + check[11] + "," + check[20] + "," + check[16] + "," + check[17] + "," + check[18] + "," + check[19] + "," + icon + "," + no_Model + "," + no_Serial + "," + check1[6];
-                        }
-                        sr.WriteLine(sCSV);
-                    }
-                    else
-                    {
-                        int cnt_max = check1.Length - 5;
-                        sr.Write(Splice_Name_S124[0] + "," + check[1] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[1] + "," + check[9] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[2] + "," + check[10] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[3] + "," + check[6] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[4] + "," + cnk_data + " " + check[3] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[5] + "," + check[4] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[6] + "," + check[5] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[7] + "," + check1[cnt_max + 1] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[8] + "," + check1[cnt_max + 2] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[9] + "," + check1[cnt_max + 3] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[10] + "," + check[7] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[11] + "," + check[8] + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[12] + "," + no_Model + ",,,,,\r\n");
-                        sr.Write(Splice_Name_S124[13] + "," + no_Serial + ",,,,,\r\n");
-                        sr.Write(Splice_S124 + "\r\n");
-                        for (j = 1; j <= cnt_max; j++)
-                        {
-                            string[] check_Split3 = check1[j].Split(' ');
-                            string icon = (check_Split3[6] == "NULL") ? "No Error" : check_Split3[6];
-                            sCSV = j + "," + check_Split3[1] + "," + check_Split3[2] + "," + check_Split3[3] + "," + check_Split3[4] + "," + check_Split3[5] + "," + icon;
-                            sr.WriteLine(sCSV);
+                            int cnt_max = check1.Length - 5;
+                            sr.Write(Splice_Name_S124[0] + "," + check[1] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[1] + "," + check[9] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[2] + "," + check[10] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[3] + "," + check[6] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[4] + "," + cnk_data + " " + check[3] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[5] + "," + check[4] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[6] + "," + check[5] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[7] + "," + check1[cnt_max + 1] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[8] + "," + check1[cnt_max + 2] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[9] + "," + check1[cnt_max + 3] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[10] + "," + check[7] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[11] + "," + check[8] + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[12] + "," + no_Model + ",,,,,\r\n");
+                            sr.Write(Splice_Name_S124[13] + "," + no_Serial + ",,,,,\r\n");
+                            sr.Write(Splice_S124 + "\r\n");
+                            for (j = 1; j <= cnt_max; j++)
+                            {
+                                string[] check_Split3 = check1[j].Split(' ');
+                                string icon = (check_Split3[6] == "NULL") ? "No Error" : check_Split3[6];
+                                sCSV = j + "," + check_Split3[1] + "," + check_Split3[2] + "," + check_Split3[3] + "," + check_Split3[4] + "," + check_Split3[5] + "," + icon;
+                                sr.WriteLine(sCSV);
+                            }
                         }
                     }
+                    if (0 < eret) break;
+                    cnt++;
                 }
-                if (0 < eret) break;
-                cnt++;
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
         }
 
         //202005
@@ -4962,7 +4969,7 @@ namespace Splice_Data_Explorer2
                 sw.WriteLine(no_Model);
                 sw.WriteLine(no_Serial);
                 int rnum = form_e.dataGridView1.RowCount;
-                int cnum = form_e.dataGridView2.RowCount;
+                int cnum = form_e.dataGridView1.ColumnCount;
                 for (int i = 0; i < rnum; i++)
                 {
                     List<string> cnkData = new List<string>();
@@ -5190,7 +5197,7 @@ namespace Splice_Data_Explorer2
                 {
                     //データを受け取る
                     byte[] buf1 = new byte[1024];
-                    newSock_chat.Receive(buf1);
+                    if (newSock_chat.Receive(buf1) == 0) return;       //相手が閉じた
                     string rcvMsg = System.Text.Encoding.UTF8.GetString(buf1);
                     rcvMsg = rcvMsg.TrimEnd('\0');
                     string[] data = rcvMsg.Replace("\r\n", "").Split(' ');
@@ -5288,7 +5295,7 @@ namespace Splice_Data_Explorer2
                 {
                     //データを受け取る
                     byte[] buf1 = new byte[1024];
-                    newSock.Receive(buf1);
+                    if (newSock.Receive(buf1) == 0) return;       //相手が閉じた
                     string rcvMsg = System.Text.Encoding.UTF8.GetString(buf1);
                     rcvMsg = rcvMsg.TrimEnd('\0');
 
@@ -5376,7 +5383,7 @@ namespace Splice_Data_Explorer2
                                 Web_com_write_get("H");
                                 break;
                             case "PC W SEND":
-                                Web_com_write_get("H");
+                                Web_com_write_get("S");
                                 break;
                             default:
                                 {

@@ -59,15 +59,17 @@ namespace Splice_Data_Explorer2
             Form_Main main = (Form_Main)MdiParent;
             byte[] buf = new byte[820000];
             main.ComUsb_Monitor_Image_Copy(buf);
-            Image img = main.ComUsb_Image(buf);
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "Bitmap (*.bmp)|*.bmp";
-            sfd.FileName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bmp";
-            if (sfd.ShowDialog() == DialogResult.OK)
+            using (Image img = main.ComUsb_Image(buf))
             {
-                img.Save(sfd.FileName, ImageFormat.Bmp);
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Filter = "Bitmap (*.bmp)|*.bmp";
+                sfd.FileName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bmp";
+                if (sfd.ShowDialog() == DialogResult.OK)
+                {
+                    img.Save(sfd.FileName, ImageFormat.Bmp);
+                }
+                sfd.Dispose();
             }
-            sfd.Dispose();
         }
 
         //画面の大きさに合わせて配置します(縦横比はそのまま、MDIの見える範囲に)

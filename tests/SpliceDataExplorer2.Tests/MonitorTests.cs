@@ -86,6 +86,7 @@ namespace SpliceDataExplorer2.Tests
             App.ConnectWifi("127.0.1.9");  // nothing listens there
             System.Threading.Thread.Sleep(1000);
             Assert.Equal("OFFLINE", App.Status());
+            Assert.False(App.Field<bool>("wifi_flg"));  // nothing is sent to a connection that was not made
         }
 
         [Fact]

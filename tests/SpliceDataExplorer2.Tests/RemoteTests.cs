@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Splice_Data_Explorer2;
@@ -111,6 +114,65 @@ namespace SpliceDataExplorer2.Tests
         }
 
         private const string Properties_String15 = "No splicer is shared under this ID.";
+
+        [Fact]
+        public void Remote_ClientWhoseSplicerDoesNotAnswer_IsToldAndStaysLocal()
+        {
+            EnsureWebdav();
+            Process splicer = App.Connect("S179", "127.0.6.1");
+            try
+            {
+                App.Ui(() => App.Field<Button>("button1").PerformClick());
+                App.Main.BeginInvoke(new Action(() => App.Field<ToolStripSplitButton>("item_remote").PerformButtonClick()));
+                Dialog_Password dlg = null;
+                App.WaitFor(() => (dlg = (Dialog_Password)Application.OpenForms["Dialog_Password"]) != null && dlg.Visible);
+                Run("kill", "-STOP " + splicer.Id, null);               // no answer to VG
+                App.Ui(() =>
+                {
+                    dlg.textBox_Id.Text = "q" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    dlg.button_OK.PerformClick();
+                });
+                Form told = null;
+                App.WaitFor(() => (told = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is Dialog_Password))) != null, 30);
+                App.Ui(() => told.Close());
+                App.WaitFor(() => App.Field<int>("web_s_flg") == 0);
+                Assert.DoesNotContain("<Client>", App.Ui(() => App.Main.Text));
+                PictureBox screen = App.Field<Form_Monitor>("form_m").pictureBox_Monitor;
+                Image shown = App.Ui(() => screen.BackgroundImage);
+                Run("kill", "-CONT " + splicer.Id, null);
+                App.WaitFor(() => screen.BackgroundImage != shown);     // the Monitor goes on
+            }
+            finally
+            {
+                Run("kill", "-CONT " + splicer.Id, null);
+                if (App.Field<int>("web_s_flg") != 0) App.Ui(() => App.Field<ToolStripSplitButton>("item_remote").PerformButtonClick());
+                App.Stop(splicer);
+            }
+        }
+
+        // The program's listeners for the bridge (chat, the Client's commands) end when the bridge closes its side.
+        [Fact]
+        public void Remote_ListenersForTheBridge_EndWhenItCloses()
+        {
+            foreach (string[] l in new[] { new[] { "Web_Chat_Start", "2019", "tMain_chat", "Web_Chat_Stop" }, new[] { "Web_C_Tsvstart", "2018", "tMain", "Web_C_Tsvstop" } })
+            {
+                Call(l[0]);
+                try
+                {
+                    new TcpClient("127.0.0.1", int.Parse(l[1])).Close();
+                    Assert.True(App.Field<Thread>(l[2]).Join(5000), l[0]);
+                }
+                finally
+                {
+                    Call(l[3]);
+                }
+            }
+        }
+
+        private static void Call(string method)
+        {
+            App.Ui(() => typeof(Form_Main).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App.Main, null));
+        }
 
         // Shift+Remote on the in-process copy (the Master path reads Control.ModifierKeys), then the ID.
         private static Dialog_Password OpenPassword()
