@@ -268,7 +268,7 @@ namespace SpliceDataExplorer2.Tests
                 psi.RedirectStandardOutput = true;
                 c.xvfb = Process.Start(psi);
                 c.display = ":" + c.xvfb.StandardOutput.ReadLine().Trim();
-                string exe = Path.Combine(App.Root, "002_SpliceDataExplorer2", "bin", "Debug", "net48", Title + ".exe");
+                string exe = Path.Combine(App.Root, "Splice_Data_Explorer2", "bin", "Debug", "net48", Title + ".exe");
                 psi = new ProcessStartInfo("sh", "-c 'exec mono \"" + exe + "\" > \"" + c.log + "\" 2>&1'");
                 psi.UseShellExecute = false;
                 psi.EnvironmentVariables["TMPDIR"] = dir;
