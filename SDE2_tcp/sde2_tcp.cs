@@ -946,11 +946,11 @@ namespace SDE2_tcp
         {
             Socket stateObject = asyncResult.AsyncState as Socket;
             // 受信完了
-            int recieveSize = -1;
+            int receiveSize = -1;
 
             try
             {
-                recieveSize = stateObject.EndReceive(asyncResult);
+                receiveSize = stateObject.EndReceive(asyncResult);
             }
             catch (Exception e)
             {
@@ -961,14 +961,14 @@ namespace SDE2_tcp
                 return;
             }
 
-            if (recieveSize > 0)
+            if (receiveSize > 0)
             {
                 Console.WriteLine("SED2:IN");
-                Console.WriteLine(System.Text.Encoding.UTF8.GetString(Buffer, 0, recieveSize));
+                Console.WriteLine(System.Text.Encoding.UTF8.GetString(Buffer, 0, receiveSize));
 
                 // 再受信開始（受信バッファを先頭から、非同期受信開始）
                 stateObject.BeginReceive(
-                   Buffer, 0 /*recieveStart*/, this.Buffer.Length, SocketFlags.None,
+                   Buffer, 0 /*receiveStart*/, this.Buffer.Length, SocketFlags.None,
                    new AsyncCallback(ReceiveCallback), stateObject);
             }
         }

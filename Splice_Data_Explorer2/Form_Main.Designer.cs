@@ -248,7 +248,7 @@ namespace Splice_Data_Explorer2
         private Form_Info_Splice2 form_s2 = new Form_Info_Splice2();
         private Dialog_Chat dia_chat = new Dialog_Chat();
 
-        private ToolStripSplitButton item1 = new ToolStripSplitButton();
+        private ToolStripSplitButton item_back = new ToolStripSplitButton();
         //20181128
         private ToolStripSplitButton item_wifi = new ToolStripSplitButton();
         private ToolStripSplitButton item_remote = new ToolStripSplitButton();

@@ -70,7 +70,7 @@ namespace Splice_Data_Explorer2
         //20181205
         private bool chat_flg;
         private int web_s_flg;
-        private int lien_cnt;
+        private int line_cnt;
         private int splice_max;
         //20181211
         private string ver_name;
@@ -80,7 +80,7 @@ namespace Splice_Data_Explorer2
         private int bak_cnt = 0;
         private string check_day;
         private BackgroundWorker bw_splice;
-        private int FG;
+        private int max_flg;
         //202004
         private Socket sock_chat;
         private Socket newSock_chat;
@@ -177,13 +177,13 @@ namespace Splice_Data_Explorer2
             item_wifi.ImageTransparentColor = Color.White;
             item_wifi.ButtonClick += new EventHandler(WifiButton_Click);
             statusStrip1.Items.Add(item_wifi);
-            item1.Text = "Back";
-            item1.Font = new Font("Arial", 12, FontStyle.Bold);
-            item1.Image = new Bitmap(GetType(), "Go.bmp");
-            item1.ImageTransparentColor = Color.Black;
-            item1.ButtonClick += new EventHandler(MenuGoback_Click);
-            statusStrip1.Items.Add(item1);
-            item1.Visible = false;
+            item_back.Text = "Back";
+            item_back.Font = new Font("Arial", 12, FontStyle.Bold);
+            item_back.Image = new Bitmap(GetType(), "Go.bmp");
+            item_back.ImageTransparentColor = Color.Black;
+            item_back.ButtonClick += new EventHandler(MenuGoback_Click);
+            statusStrip1.Items.Add(item_back);
+            item_back.Visible = false;
             //20181206
             item_chat.Text = "Chat";
             item_chat.Image = new Bitmap(GetType(), "Chat.bmp");
@@ -2190,7 +2190,7 @@ namespace Splice_Data_Explorer2
         {
             if (data_no == "" || int.Parse(data_no) == 0) return;
 
-            lien_cnt = row_no;
+            line_cnt = row_no;
 
             if (web_s_flg == 2)
             {
@@ -2233,7 +2233,7 @@ namespace Splice_Data_Explorer2
         //202011
         public void ComUsb_Splice_Capture_2(int row_no, string data_no, string data_no1, byte[] s_data1, byte[] s_data2, byte[] s_data3, byte[] s_data4)
         {
-            lien_cnt = row_no;
+            line_cnt = row_no;
 
             if (web_s_flg == 2)
             {
@@ -2642,7 +2642,7 @@ namespace Splice_Data_Explorer2
         public void ComUsb_Error_Capture(int row_no,string data_no,string data_no1, byte[] s_data1, byte[] s_data2, byte[] s_data3, byte[] s_data4)
         {
 
-            lien_cnt = row_no;
+            line_cnt = row_no;
 
             if (web_s_flg == 2)
             {
@@ -2842,7 +2842,7 @@ namespace Splice_Data_Explorer2
         //202011
         public void ComUsb_Arc_Capture(int row_no, string data_no, string data_no1, byte[] s_data1, byte[] s_data2, byte[] s_data3, byte[] s_data4)
         {
-            lien_cnt = row_no;
+            line_cnt = row_no;
 
             if (web_s_flg == 2)
             {
@@ -3577,28 +3577,28 @@ namespace Splice_Data_Explorer2
             if (FormWindowState.Maximized == this.WindowState)
             {
                 Console.WriteLine("最大化されました");
-                FG = 1;
+                max_flg = 1;
                 form_m.DrawChange();
             } 
-            else if (this.WindowState == FormWindowState.Normal && FG == 1) 
+            else if (this.WindowState == FormWindowState.Normal && max_flg == 1) 
             {
                 Console.WriteLine("通常になりました");
                 form_m.DrawChange();
-                FG = 0;
+                max_flg = 0;
             }
         }
 
         //202003
         public void item_chg(int cmd)
         {
-            item1.Visible = (0 == cmd) ? false : true;
+            item_back.Visible = (0 == cmd) ? false : true;
         }
         //202003
         private void MenuGoback_Click(object sender, EventArgs e)
         {
             Form_Monitor frm = (Form_Monitor)System.Windows.Forms.Application.OpenForms["Form_Monitor"];
             frm.FULL_chg();
-            item1.Visible = false;
+            item_back.Visible = false;
             form_m.DrawChange();
         }
 
@@ -5227,7 +5227,7 @@ namespace Splice_Data_Explorer2
                         }
                         else if (chat_flg && data[0].Contains("UU"))
                         {
-                            dia_chat.richTextBox_Msg.Invoke(new SetLavelDelegate(SetText1), new object[] { rcvMsg.Replace("\r\n", "").Remove(0, 3) });
+                            dia_chat.richTextBox_Msg.Invoke(new SetLabelDelegate(SetText1), new object[] { rcvMsg.Replace("\r\n", "").Remove(0, 3) });
                         }
                     }
                     catch (Exception err)
@@ -5395,9 +5395,9 @@ namespace Splice_Data_Explorer2
                                     else if (cnk1 == "VX")
                                     {
                                         string cnk2 = rcvMsg.Replace("VX ", "");
-                                        form_u.label_N_Ver.Invoke(new SetLavelDelegate(SetLavel1), new object[] { cnk2 });
-                                        form_u.textBox2.Invoke(new SetLavelDelegate(SetLavel2), new object[] { Path.GetTempPath() });
-                                        form_u.textBox3.Invoke(new SetLavelDelegate(SetLavel3), new object[] { cnk2 });
+                                        form_u.label_N_Ver.Invoke(new SetLabelDelegate(SetLabel1), new object[] { cnk2 });
+                                        form_u.textBox2.Invoke(new SetLabelDelegate(SetLabel2), new object[] { Path.GetTempPath() });
+                                        form_u.textBox3.Invoke(new SetLabelDelegate(SetLabel3), new object[] { cnk2 });
                                         form_u.but_Update.Invoke(new SetBtDelegate(SetBtUpEnabled));
                                         form_u.but_Update.Invoke(new SetBtDelegate(SetBtUpColor));
                                         Thread.Sleep(300);
@@ -5406,17 +5406,17 @@ namespace Splice_Data_Explorer2
                                     else if (cnk1 == "QQ")
                                     {
                                         string[] check = rcvMsg.Split(' ');
-                                        lien_cnt = int.Parse(check[2]);
+                                        line_cnt = int.Parse(check[2]);
                                         switch (check[1])
                                         {
                                             case "F":
-                                                form_f.dataGridView1.Invoke(new SetSelDelegate(SetSelectedF), lien_cnt);
+                                                form_f.dataGridView1.Invoke(new SetSelDelegate(SetSelectedF), line_cnt);
                                                 break;
                                             case "H":
-                                                form_h.dataGridView1.Invoke(new SetSelDelegate(SetSelectedH), lien_cnt);
+                                                form_h.dataGridView1.Invoke(new SetSelDelegate(SetSelectedH), line_cnt);
                                                 break;
                                             default:
-                                                Web_End_set(lien_cnt, check[1], false);
+                                                Web_End_set(line_cnt, check[1], false);
                                                 break;
                                         }
                                     }
@@ -5481,7 +5481,7 @@ namespace Splice_Data_Explorer2
                                         else if (chat_flg)
                                         {
                                             string comd = rcvMsg.Remove(0, 3);
-                                            dia_chat.richTextBox_Msg.Invoke(new SetLavelDelegate(SetText1), new object[] { comd });
+                                            dia_chat.richTextBox_Msg.Invoke(new SetLabelDelegate(SetText1), new object[] { comd });
                                         }
                                     }
                                     break;
@@ -6090,10 +6090,10 @@ namespace Splice_Data_Explorer2
             dia_chat.button_End.PerformClick();
         }
 
-        private delegate void SetLavelDelegate(string txt);
-        private void SetLavel1(string txt) {  form_u.label_N_Ver.Text = txt; }
-        private void SetLavel2(string txt) {  form_u.textBox2.Text = txt; }
-        private void SetLavel3(string txt) { form_u.textBox3.Text = txt + ".talveren"; }
+        private delegate void SetLabelDelegate(string txt);
+        private void SetLabel1(string txt) {  form_u.label_N_Ver.Text = txt; }
+        private void SetLabel2(string txt) {  form_u.textBox2.Text = txt; }
+        private void SetLabel3(string txt) { form_u.textBox3.Text = txt + ".talveren"; }
 
         private void SetText1(string txt)
         {

@@ -130,7 +130,7 @@ namespace SpliceDataExplorer2.Tests
                 App.Ui(() => flip.PerformButtonClick());
                 App.WaitFor(() => Sum(0, 160, 0, 240) > Sum(160, 320, 0, 240));
 
-                ToolStripSplitButton back = App.Field<ToolStripSplitButton>("item1");
+                ToolStripSplitButton back = App.Field<ToolStripSplitButton>("item_back");
                 App.Ui(() => ((Button)Monitor.Controls["button_Full"]).PerformClick());
                 Assert.True(App.Ui(() => Monitor.pictureBox_Monitor2.Visible && back.Visible));
                 App.WaitFor(() => Monitor.pictureBox_Monitor2.BackgroundImage == Monitor.pictureBox_Monitor.BackgroundImage);
