@@ -15,7 +15,7 @@ namespace SDE2_tcp
 {
     public class sde2_tcp
     {
-        public byte[] Buffer = new byte[1024];
+        public byte[] Buffer = new byte[BufferSize];
         public const int BufferSize = 1024;           // バッファサイズ
 
         string NET_GET_FILE_DIR = System.Configuration.ConfigurationManager.AppSettings["NET_GET_FILE_DIR"] ?? "http://remote-host.example/remote/";
@@ -68,7 +68,7 @@ namespace SDE2_tcp
         {
             try
             {
-                IPEndPoint iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), int.Parse("2016"));
+                IPEndPoint iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 2016);
                 sock = new Socket(
                     AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 sock.Bind(iep);
@@ -79,7 +79,7 @@ namespace SDE2_tcp
                 tMain.IsBackground = true;
                 tMain.Start();                                      // スレッド接続の開始
 
-                IPEndPoint iep2 = new IPEndPoint(IPAddress.Parse("127.0.0.1"), int.Parse("2019"));
+                IPEndPoint iep2 = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 2019);
                 sock_chat = new Socket(
                     AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 sock_chat.Connect(iep2);
@@ -108,7 +108,7 @@ namespace SDE2_tcp
         {
             try
             {
-                IPEndPoint iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), int.Parse("2018"));
+                IPEndPoint iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 2018);
                 sock_c = new Socket(
                     AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 sock_c.Connect(iep);
@@ -247,7 +247,7 @@ namespace SDE2_tcp
                                 {
                                     if (date_data[1] == "UPW")      // 定期の確認
                                     {
-                                        string sBuff = com_Check_farm_UP(true);
+                                        com_Check_farm_UP(true);
                                     }
                                 }
                                 else

@@ -227,12 +227,12 @@ namespace Splice_Data_Explorer2
         private System.Windows.Forms.Button button_Dummy;
 
         ManagementClass mcW32SerPort = new ManagementClass("Win32_SerialPort");
-        private int pd_max = 820000;
-        private byte[] data = new byte[820000];
-        private byte[] data_p = new byte[820000];
-        private byte[] p_data = new byte[820000];
-        private byte[] data_f = new byte[820000];
-        private byte[] data_t = new byte[820000];
+        private const int pd_max = 820000;
+        private byte[] data = new byte[pd_max];
+        private byte[] data_p = new byte[pd_max];
+        private byte[] p_data = new byte[pd_max];
+        private byte[] data_f = new byte[pd_max];
+        private byte[] data_t = new byte[pd_max];
         private int counter = -1;
         private int s_port = 2016;  //2016
         private Form_Monitor form_m = new Form_Monitor();
@@ -287,10 +287,10 @@ namespace Splice_Data_Explorer2
         private string WEB_D_X2 = "";
         private string WEB_D_Y2 = "";
         //202011
-        private byte[] data1 = new byte[820000];
-        private byte[] data2 = new byte[820000];
-        private byte[] data3 = new byte[820000];
-        private byte[] data4 = new byte[820000];
+        private byte[] data1 = new byte[pd_max];
+        private byte[] data2 = new byte[pd_max];
+        private byte[] data3 = new byte[pd_max];
+        private byte[] data4 = new byte[pd_max];
         //20210409
         private string bak_q_com = "";
     }

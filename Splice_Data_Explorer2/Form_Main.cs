@@ -355,10 +355,10 @@ namespace Splice_Data_Explorer2
                 //202004
                 Web_Chat_Stop();
                 //Masterで受けた画像の大きさのままでは、自分のスプライサの画像が入らない
-                data1 = new byte[820000];
-                data2 = new byte[820000];
-                data3 = new byte[820000];
-                data4 = new byte[820000];
+                data1 = new byte[pd_max];
+                data2 = new byte[pd_max];
+                data3 = new byte[pd_max];
+                data4 = new byte[pd_max];
             }
             if (no_Model.Contains("S185"))
             {
@@ -2362,7 +2362,7 @@ namespace Splice_Data_Explorer2
             end = len_no[set_no];
             data_max_cnt = end;
             if ((end - start) < 200) return 1;
-            dat = (int)(end - start) / 10;
+            dat = (end - start) / 10;
             set_no = ComUsb_DCheck_check(start, end, dat);
             if (set_no <= 0) return 0;
             data_max_cnt = len_no[set_no];
@@ -5148,7 +5148,7 @@ namespace Splice_Data_Explorer2
         private void Web_Chat_Start()
         {
             IPAddress ipAdd = IPAddress.Parse("127.0.0.1");
-            IPEndPoint ipEnd = new IPEndPoint(ipAdd, int.Parse("2019"));
+            IPEndPoint ipEnd = new IPEndPoint(ipAdd, 2019);
             sock_chat = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
@@ -5246,7 +5246,7 @@ namespace Splice_Data_Explorer2
         private void Web_C_Tsvstart()
         {
             IPAddress ipAdd = IPAddress.Parse("127.0.0.1");
-            IPEndPoint ipEnd = new IPEndPoint(ipAdd, int.Parse("2018"));
+            IPEndPoint ipEnd = new IPEndPoint(ipAdd, 2018);
             sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
@@ -5428,7 +5428,7 @@ namespace Splice_Data_Explorer2
                                         {
                                             if (no_Model.Contains("S179"))
                                             {
-                                                if (check1[1].ToString() == "UP")
+                                                if (check1[1] == "UP")
                                                 {
                                                     form_s.button_up.Invoke(new SetBtDelegate(SetBtSUp));
                                                 }
@@ -5439,7 +5439,7 @@ namespace Splice_Data_Explorer2
                                             }
                                             else
                                             {
-                                                if (check1[1].ToString() == "UP")
+                                                if (check1[1] == "UP")
                                                 {
                                                     form_s2.button_up.Invoke(new SetBtDelegate(SetBtSUp2));
                                                 }
