@@ -6103,13 +6103,13 @@ namespace Splice_Data_Explorer2
             dia_chat.richTextBox_Msg.ScrollToCaret();
         }
 
-        private delegate void SetSelDelegate(int txt);
-        private void SetSelectedF(int txt) { form_f.dataGridView1.CurrentCell = form_f.dataGridView1.Rows[txt].Cells[0]; }
-        private void SetSelectedH(int txt) { form_h.dataGridView1.CurrentCell = form_h.dataGridView1.Rows[txt].Cells[0]; }
-        private void SetSelectedS(int txt) { form_s.dataGridView1.CurrentCell = form_s.dataGridView1.Rows[txt].Cells[2]; }
-        private void SetSelectedA(int txt) { form_a.dataGridView1.CurrentCell = form_a.dataGridView1.Rows[txt].Cells[0]; }
-        private void SetSelectedC(int txt) { form_c.dataGridView1.CurrentCell = form_c.dataGridView1.Rows[txt].Cells[0]; }
-        private void SetSelectedE(int txt) { form_e.dataGridView1.CurrentCell = form_e.dataGridView1.Rows[txt].Cells[0]; }
+        private delegate void SetSelDelegate(int row);
+        private void SetSelectedF(int row) { form_f.dataGridView1.CurrentCell = form_f.dataGridView1.Rows[row].Cells[0]; }
+        private void SetSelectedH(int row) { form_h.dataGridView1.CurrentCell = form_h.dataGridView1.Rows[row].Cells[0]; }
+        private void SetSelectedS(int row) { form_s.dataGridView1.CurrentCell = form_s.dataGridView1.Rows[row].Cells[2]; }
+        private void SetSelectedA(int row) { form_a.dataGridView1.CurrentCell = form_a.dataGridView1.Rows[row].Cells[0]; }
+        private void SetSelectedC(int row) { form_c.dataGridView1.CurrentCell = form_c.dataGridView1.Rows[row].Cells[0]; }
+        private void SetSelectedE(int row) { form_e.dataGridView1.CurrentCell = form_e.dataGridView1.Rows[row].Cells[0]; }
 
         //202004
         public void Web_com_chat_start(bool flg)
