@@ -17,10 +17,14 @@ namespace Splice_Data_Explorer2
             string msg = textBox_Msg.Text.Trim();
             if (msg == "") return;
             ((Form_Main)Owner).com_chat_send(msg);
-            richTextBox_Msg.SelectionStart = richTextBox_Msg.TextLength;
+            //行を先に入れてから選んで色と寄せを付ける (末尾で付けると Mono の RichTextBox は右寄せの行の後で落ちる)
+            int start = richTextBox_Msg.TextLength;
+            richTextBox_Msg.SelectionStart = start;
+            richTextBox_Msg.SelectedText = msg + "\r\n";
+            richTextBox_Msg.Select(start, msg.Length);
             richTextBox_Msg.SelectionColor = Color.Blue;
             richTextBox_Msg.SelectionAlignment = HorizontalAlignment.Right;
-            richTextBox_Msg.SelectedText = msg + "\r\n";
+            richTextBox_Msg.Select(richTextBox_Msg.TextLength, 0);
             richTextBox_Msg.ScrollToCaret();
             textBox_Msg.Text = "";
             textBox_Msg.Focus();

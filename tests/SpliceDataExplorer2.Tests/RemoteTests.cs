@@ -56,22 +56,25 @@ namespace SpliceDataExplorer2.Tests
                 Assert.Equal("2024/03/11 08:00:15", App.Ui(() => arc[0, 2].Value.ToString()));
                 App.Ui(() => App.Field<Button>("button1").PerformClick());
 
-                // chat: the Master opens it, both dialogs show; a line each way
+                // chat: the Master opens it, both dialogs show; two own lines in a row, then one back
                 Dialog_Chat chat = App.Field<Dialog_Chat>("dia_chat");
                 App.Ui(() => App.Field<ToolStripSplitButton>("item_chat").PerformButtonClick());
                 App.WaitFor(() => chat.Visible, 30);
                 client.WaitWindow("^Chat$");
-                App.Ui(() =>
+                foreach (string line in new[] { "hello from the master", "second line from the master" })
                 {
-                    chat.textBox_Msg.Text = "hello from the master";
-                    chat.button_Send.PerformClick();
-                });
-                client.WaitLog("IN:UU hello from the master");
+                    App.Ui(() =>
+                    {
+                        chat.textBox_Msg.Text = line;
+                        chat.button_Send.PerformClick();
+                    });
+                    client.WaitLog("IN:UU " + line);
+                }
                 Rectangle box = client.Geometry("^Chat$");
                 client.Click(new Point(box.X + 150, box.Y + 231));
                 client.Type("line from the client");
                 App.WaitFor(() => chat.richTextBox_Msg.Text.Contains("line from the client"));
-                Assert.Contains("hello from the master", App.Ui(() => chat.richTextBox_Msg.Text));
+                Assert.Equal(new[] { "hello from the master", "second line from the master" }, App.Ui(() => chat.richTextBox_Msg.Lines.Take(2).ToArray()));
                 App.Ui(() => chat.button_End.PerformClick());
                 client.WaitLog("IN:UUEND");
                 Assert.False(App.Ui(() => chat.Visible));
